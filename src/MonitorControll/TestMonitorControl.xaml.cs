@@ -1,0 +1,970 @@
+using Chart;
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Effects;
+
+namespace AlraNex.MonitorControll
+{
+    /// <summary>
+    /// TestMonitorControl.xaml에 대한 상호 작용 논리
+    /// </summary>
+
+    public partial class TestMonitorControl : UserControl
+    {
+        public delegate void DelegateScrollBarMoved(int minValue, int maxValue);
+        public event DelegateScrollBarMoved moveScrollBar;
+        public delegate void DelegateMouseDown(Point point);
+        public event DelegateMouseDown onChartAreaMouseDown;
+        public delegate void DelegateMouseMoved(Point point, bool isEnter);
+        public event DelegateMouseMoved moveMousePosition;
+
+        public delegate Point DelegateKeyDown(Key key, Point point);
+        public event DelegateKeyDown onChartAreaKeyDown;
+
+        public TestMonitorControl()
+        {
+            InitializeComponent();  
+            init();
+        }
+
+        private void init()
+        {
+            testPortPressChart.init();
+            testPortPressChart.SetMouseAssistFlag(true);
+            leakRateChart.init();
+            leakRateChart.SetMouseAssistFlag(true);
+            leakRateChart.ShowSubText(true);
+            chartScrollBar.init();
+
+            leakRateChart.onMouseMoved += OnMouseMoved;
+            testPortPressChart.onMouseMoved += OnMouseMoved;
+            leakRateChart.onMouseDown += OnMouseDown;
+            testPortPressChart.onMouseDown += OnMouseDown;
+            leakRateChart.onKeyDown += OnKeyDown;
+            testPortPressChart.onKeyDown += OnKeyDown;
+        }
+
+        public void SetDataMeasure(bool isAuto)
+        {
+            if(isAuto)
+            {
+                BtManualTest.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
+                BtManualTest.Visibility = Visibility.Visible;
+            }
+        }
+
+        public static readonly RoutedEvent btTestStartClickEvent =
+            EventManager.RegisterRoutedEvent("BtTestStartClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtTestStartClick
+        {
+            add { this.AddHandler(btTestStartClickEvent, value); }
+            remove { this.RemoveHandler(btTestStartClickEvent, value); }
+        }
+
+        private void btTestStart_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btTestStartClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public void SetTestPortSeries(int scaleType, int drawType)
+        {
+            testPortPressChart.SetSeriesType(scaleType, drawType, true);
+        }
+        
+        public void SetLeakRateSeries(int scaleType, int drawType)
+        {
+            leakRateChart.SetSeriesType(scaleType, drawType, true);
+        }
+
+        public void ChartAdjust()
+        {
+            testPortPressChart.ChartAreaAdjust();
+            leakRateChart.ChartAreaAdjust();
+
+            Thickness thickness = new Thickness() { Left = leakRateChart.GetChartAreaLeftPosition(), Top = 0, Right = leakRateChart.GetChartAreaRightMargin(), Bottom = 0 };
+
+            PanelChartControl.Margin = thickness;
+        }
+
+        public void SetChartAreaBackgroundColor(Color color)
+        {
+            testPortPressChart.SetChartAreaBackgroundColor(color);
+            leakRateChart.SetChartAreaBackgroundColor(color);
+        }
+
+        public void SetFrameColor(Color color)
+        {
+            testPortPressChart.SetChartFrameColor(color);
+            testPortPressChart.SetChartGridColor(color);
+            leakRateChart.SetChartFrameColor(color);
+            leakRateChart.SetChartGridColor(color);
+        }
+
+        public void SetFontColor(Color color)
+        {
+            testPortPressChart.SetFontColor(color);
+            leakRateChart.SetFontColor(color);
+        }
+
+        public void SetTpSeriesColor(Color color)
+        {
+            testPortPressChart.SetSeriesColor(color);
+        }
+
+        public void SetLRateSeriesColor(Color color)
+        {
+            leakRateChart.SetSeriesColor(color);
+        }
+
+        public void SetTpVerticalAxisTitle(String title)
+        {
+            testPortPressChart.SetVerticalAxisTitle(title);
+            testPortPressChart.SetVerticalAxisTitleShow(true);
+        }
+
+        public void SetChartLeftAxisTextFormat(String text)
+        {
+            leakRateChart.SetLeftAxisScaleTextFormat(text);
+            testPortPressChart.SetLeftAxisScaleTextFormat(text);
+        }
+
+        public void SetLRateVerticalAxisTitle(String title)
+        {
+            leakRateChart.SetVerticalAxisTitle(title);
+            leakRateChart.SetVerticalAxisTitleShow(true);
+        }
+
+        public void SetTpGridLineType(int type)
+        {
+            testPortPressChart.SetGridLineType(type);
+        }
+
+        public void SetLRateGridLineType(int type)
+        {
+            leakRateChart.SetGridLineType(type);
+        }
+
+        public void SetLRateChartHorizontalTextShow(bool isShow)
+        {
+            leakRateChart.SetHorizontalValueTextShow(isShow);
+        }
+
+        public void SetHorizontalRange(double min, double max)
+        {
+            testPortPressChart.SetHorizontalShowRange(min, max);
+            leakRateChart.SetHorizontalShowRange(min, max);
+
+            if(chartScrollBar.GetHorizontalRangeMax() == 0)
+            {
+                chartScrollBar.SetHorizontalRange(min, max);
+            }
+        }
+
+        public void SetTpVerticalRange(double min, double max)
+        {
+            testPortPressChart.SetVerticalShowRange(min, max);            
+        }
+
+        public void SetLRateVerticalRange(double min, double max)
+        {
+            leakRateChart.SetVerticalShowRange(min, max);
+        }
+
+        public void SetThinningNum(int tNum, int dNum)
+        {
+            testPortPressChart.setSeriesDataThinning(tNum, dNum);
+            leakRateChart.setSeriesDataThinning(tNum, dNum);
+        }
+
+        public void SetLeakrateChartScaleNum(int num)
+        {
+            leakRateChart.SetVerticalScaleNum(num);
+        }
+
+        public void SetLeakrateChartSeriesScaleType(int type)
+        {
+            leakRateChart.SetSeriesScaleType(type);
+        }
+
+        public void AddTpSeriesData(List<SeriesData> seriesData)
+        {
+            Boolean isScrollMove = chartScrollBar.GetScrollBarPosition() == 100;
+            testPortPressChart.addSeriesData(seriesData, isScrollMove);
+        }
+
+        public void AddLateSeriesData(List<SeriesData> seriesData)
+        {
+            Boolean isScrollMove = chartScrollBar.GetScrollBarPosition() == 100;
+            leakRateChart.addSeriesData(seriesData, isScrollMove);
+
+            if(seriesData.Count > 1)
+            {
+                chartScrollBar.setScrollBarThumSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
+            }
+        }
+
+        //데이터 Timescale 변경
+        public void ChangeTimeRange(int no, List<SeriesData> seriesData)
+        {
+            testPortPressChart.changeTimeRange(no);
+            leakRateChart.changeTimeRange(no);
+            chartScrollBar.SetTimeScale(no);
+
+            if(seriesData.Count > 1)
+            {
+                chartScrollBar.setScrollBarThumSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
+            }
+        }
+
+        //차트 Time Scale Min
+        public double GetChartTimeMin()
+        {
+            return testPortPressChart.GetHorizontalShowRangeMin();
+        }
+
+        //차트 Time Scale max
+        public double GetChartTimeMax()
+        {
+            return testPortPressChart.GetHorizontalShowRangeMax();
+        }
+
+        public SeriesData GetLCMarkerData(int no)
+        {
+            return leakRateChart.GetMarkerData(no);
+        }
+
+        public SeriesData GetTCMarkerData(int no)
+        {
+            return testPortPressChart.GetMarkerData(no);
+        }
+
+        public void SetLRateChartSetpointShowFlag(Boolean sp1, Boolean sp2, Boolean sp3)
+        {
+            leakRateChart.SetSetpointShowFlag(sp1, sp2, sp3);
+        }
+
+        public void SetLRateChartSetpoint1Value(double value)
+        {
+            leakRateChart.SetSetpoint1Value(value);
+        }
+
+        public void SetLRateChartSetpoint2Value(double value)
+        {
+            leakRateChart.SetSetpoint2Value(value);
+        }
+
+        public void SetLRateChartSetpoint3Value(double value)
+        {
+            leakRateChart.SetSetpoint3Value(value);
+        }
+
+        public void SetMakerShowFlag(Boolean marker1, Boolean marker2, Boolean marker3, Boolean marker4)
+        {
+            leakRateChart.SetShowMaker(marker1, marker2, marker3, marker4);
+            testPortPressChart.SetShowMaker(marker1, marker2, marker3, marker4);
+        }
+
+        public void SetMarkerAddFlag(int no, Boolean flag)
+        {
+            leakRateChart.SetAddMarkerFlag(no, flag);
+            testPortPressChart.SetAddMarkerFlag(no, flag);
+        }
+
+        public void RemoveMarker(int no)
+        {
+            leakRateChart.RemoveMarker(no);
+            testPortPressChart.RemoveMarker(no);
+        }
+       
+        public void SetMarkerRemoveFlag(int no, Boolean flag)
+        {
+            leakRateChart.SetRemoveMarkerFlag(no, flag);
+            testPortPressChart.SetRemoveMarkerFlag(no, flag);
+        }
+        
+        //marker 전체 제거
+        public void MarkerClear()
+        {
+            leakRateChart.ClearMarker();
+            testPortPressChart.ClearMarker();
+        }
+        
+        //chart data 리셋
+        public void DataReset(int no)
+        {
+            chartScrollBar.dataReset(no);
+            testPortPressChart.dataReset(no);
+            leakRateChart.dataReset(no);
+        }
+        
+        //no에 해당하는 TimeScale Value 출력
+        public double GetTimeScaleValue(int no)
+        {
+            return leakRateChart.getTimeScaleValue(no);
+        }
+        
+        //radar thinning 수에 따른 chart Draw
+        public void Draw(int thinning)
+        {
+            testPortPressChart.drawChart(thinning);
+            leakRateChart.drawChart(thinning);
+        }
+        
+        //Scroll이 움직이면 Drawing : 부모 view에서 받음
+
+        private void chartScrollBar_onValueChanged(int minValue, int maxValue)
+        {
+        //Parameter로 min, max Time Length를 반환해줌 
+            if (chartScrollBar.IsEnabled)
+            {
+                moveScrollBar.Invoke(minValue, maxValue);
+            }
+        }
+        
+        
+        public bool ScroolBarControlling()
+        {
+            return chartScrollBar.IsControlling();
+        }
+        
+        //UI 버튼 Lock
+
+        public void SetOperationLock(bool flag, bool isAll)
+        {
+
+            cmbChartType.IsEnabled = flag;
+            cmbTimeRange.IsEnabled = flag;
+            btOutput.IsEnabled = flag;
+            btAutoZero.IsEnabled = flag;
+            btReCal.IsEnabled = flag;
+            btCleanUp.IsEnabled = flag;
+            btCalibLeak.IsEnabled = flag;
+
+            if(isAll)
+            {
+                btTestStart.IsEnabled = flag;
+            }
+            else
+            {
+                btTestStart.IsEnabled = true;
+            }           
+        }
+
+        private void OnMouseDown(Point mPoint)
+        {
+            onChartAreaMouseDown.Invoke(mPoint);
+        }
+
+        private void OnMouseMoved(Point mPoint, bool isEnter)
+        {
+            moveMousePosition.Invoke(mPoint, isEnter);
+        }
+
+        private Point OnKeyDown(Key key, Point point)
+        {
+            Point mPoint = onChartAreaKeyDown.Invoke(key, point);
+            return mPoint;
+        }
+
+        public double GetLeakRateDataTime(Point mPoint)
+        {
+            return leakRateChart.GetSeriesDataTime(mPoint);
+        }
+
+        public SeriesData GetLeakRateChartSeriesData(Double mTime, Double px)
+        {
+            return leakRateChart.GetSeriesData(mTime, px);
+        }
+
+        public SeriesData GetTestPortChartSeriesData(Double mTime, Double px)
+        {
+            return testPortPressChart.GetSeriesData(mTime, px);
+        }
+
+        public void SetLeakRateSubText(String text)
+        {
+            leakRateChart.SetSubText(text);
+        }
+
+        //leak rate chart mouse coursor 그리기
+        public void LeakRateChartDrawCursor(SeriesData mData)
+        {
+            leakRateChart.drawMouseCursor(mData);
+        }
+        
+        //marker cursor 지우기
+        public void LeakRateChartCursorClear()
+        {
+            leakRateChart.MouseCursorClear();
+        }
+
+        public void TestPortChartCursorClear()
+        {
+            testPortPressChart.MouseCursorClear();
+        }
+
+        public void TestPortChartDrawCursor(SeriesData mData)
+        {
+            testPortPressChart.drawMouseCursor(mData);
+        }
+
+        private void cmbTimeRange_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(cmbTimeRangeChangedEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btRangeUpClickEvent =
+            EventManager.RegisterRoutedEvent("BtRangeUpClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtRangeUpClick
+        {
+            add { this.AddHandler(btRangeUpClickEvent, value); }
+            remove { this.RemoveHandler(btRangeUpClickEvent, value); }
+        }
+
+        private void btRangeUpClick_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btRangeUpClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btRangeDownClickEvent =
+            EventManager.RegisterRoutedEvent("BtRangeDownClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtRangeDownClick
+        {
+            add { this.AddHandler(btRangeDownClickEvent, value); }
+            remove { this.RemoveHandler(btRangeDownClickEvent, value); }
+        }
+
+        private void btRangeDownClick_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btRangeDownClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMoveUpClickEvent =
+            EventManager.RegisterRoutedEvent("BtMoveUpClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMoveUpClick
+        {
+            add { this.AddHandler(btMoveUpClickEvent, value); }
+            remove { this.RemoveHandler(btMoveUpClickEvent, value); }
+        }
+
+        private void btMoveUp_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMoveUpClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMoveDownClickEvent =
+            EventManager.RegisterRoutedEvent("BtMoveDownClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMoveDownClick
+        {
+            add { this.AddHandler(btMoveDownClickEvent, value); }
+            remove { this.RemoveHandler(btMoveDownClickEvent, value); }
+        }
+
+        private void btMoveDown_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMoveDownClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMarkerDifferenceClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarkerDifferenceClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMarkerDifferenceClick
+        {
+            add { this.AddHandler(btMarkerDifferenceClickEvent, value); }
+            remove { this.RemoveHandler(btMarkerDifferenceClickEvent, value); }
+        }
+
+        private void btMarkerDifference_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarkerDifferenceClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMoveCenterClickEvent =
+            EventManager.RegisterRoutedEvent("BtMoveCenterClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMoveCenterClick
+        {
+            add { this.AddHandler(btMoveCenterClickEvent, value); }
+            remove { this.RemoveHandler(btMoveCenterClickEvent, value); }
+        }
+
+        private void btMoveCenter_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMoveCenterClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent cmbTimeRangeChangedEvent =
+            EventManager.RegisterRoutedEvent("CmbTimeRangeChanged", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler CmbTimeRangeChanged
+        {
+            add { this.AddHandler(cmbTimeRangeChangedEvent, value); }
+            remove { this.RemoveHandler(cmbTimeRangeChangedEvent, value); }
+        }
+
+        public static readonly RoutedEvent cmbChartTypeChangedEvent =
+            EventManager.RegisterRoutedEvent("CmbChartTypeChanged", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler CmbChartTypeChanged
+        {
+            add { this.AddHandler(cmbChartTypeChangedEvent, value); }
+            remove { this.RemoveHandler(cmbChartTypeChangedEvent, value); }
+        }
+
+        private void cmbChartType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(cmbChartTypeChangedEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        private void leakRateChart_Loaded(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        public static readonly RoutedEvent btMaker1AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker1AddClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker1AddClick
+        {
+            add { this.AddHandler(btMaker1AddClickEvent, value); }
+            remove { this.RemoveHandler(btMaker1AddClickEvent, value); }
+        }
+
+        private void btMaker1Add_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1AddClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker1RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker1RemoveClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker1RemoveClick
+        {
+            add { this.AddHandler(btMaker1RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMaker1RemoveClickEvent, value); }
+        }
+
+        private void btMarker1Remove_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1RemoveClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker1ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker1ListClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker1ListClick
+        {
+            add { this.AddHandler(btMaker1ListClickEvent, value); }
+            remove { this.RemoveHandler(btMaker1ListClickEvent, value); }
+        }
+
+        private void btMarker1List_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1ListClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker2AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker2AddClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker2AddClick
+        {
+            add { this.AddHandler(btMaker2AddClickEvent, value); }
+            remove { this.RemoveHandler(btMaker2AddClickEvent, value); }
+        }
+
+        private void btMaker2Add_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2AddClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker2RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker2RemoveClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker2RemoveClick
+        {
+            add { this.AddHandler(btMaker2RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMaker2RemoveClickEvent, value); }
+        }
+
+        private void btMarker2Remove_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2RemoveClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker2ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker2ListClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker2ListClick
+        {
+            add { this.AddHandler(btMaker2ListClickEvent, value); }
+            remove { this.RemoveHandler(btMaker2ListClickEvent, value); }
+        }
+
+        private void btMarker2List_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2ListClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker3AddClickEvent =
+                    EventManager.RegisterRoutedEvent("BtMaker3AddClick", RoutingStrategy.Bubble,
+                                                     typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker3AddClick
+        {
+            add { this.AddHandler(btMaker3AddClickEvent, value); }
+            remove { this.RemoveHandler(btMaker3AddClickEvent, value); }
+        }
+
+        private void btMaker3Add_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3AddClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker3RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker3RemoveClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker3RemoveClick
+        {
+            add { this.AddHandler(btMaker3RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMaker3RemoveClickEvent, value); }
+        }
+
+        private void btMarker3Remove_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3RemoveClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker3ListClickEvent =
+                    EventManager.RegisterRoutedEvent("BtMaker3ListClick", RoutingStrategy.Bubble,
+                                                     typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker3ListClick
+        {
+            add { this.AddHandler(btMaker3ListClickEvent, value); }
+            remove { this.RemoveHandler(btMaker3ListClickEvent, value); }
+        }
+
+        private void btMarker3List_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3ListClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker4AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker4AddClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker4AddClick
+        {
+            add { this.AddHandler(btMaker4AddClickEvent, value); }
+            remove { this.RemoveHandler(btMaker4AddClickEvent, value); }
+        }
+
+        private void btMaker4Add_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4AddClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker4RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker4RemoveClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker4RemoveClick
+        {
+            add { this.AddHandler(btMaker4RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMaker4RemoveClickEvent, value); }
+        }
+
+        private void btMarker4Remove_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4RemoveClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMaker4ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMaker4ListClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMaker4ListClick
+        {
+            add { this.AddHandler(btMaker4ListClickEvent, value); }
+            remove { this.RemoveHandler(btMaker4ListClickEvent, value); }
+        }
+
+        private void btMarker4List_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4ListClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btOutoputClickEvent =
+            EventManager.RegisterRoutedEvent("BtOutoputClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtOutoputClick
+        {
+            add { this.AddHandler(btOutoputClickEvent, value); }
+            remove { this.RemoveHandler(btOutoputClickEvent, value); }
+        }
+
+        private void btOutoput_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btOutoputClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btAutoZeroClickEvent =
+            EventManager.RegisterRoutedEvent("BtAutoZeroClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtAutoZeroClick
+        {
+            add { this.AddHandler(btAutoZeroClickEvent, value); }
+            remove { this.RemoveHandler(btAutoZeroClickEvent, value); }
+        }
+
+        private void btAutoZero_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btAutoZeroClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btReCalClickEvent =
+            EventManager.RegisterRoutedEvent("BtReCalClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtReCalClick
+        {
+            add { this.AddHandler(btReCalClickEvent, value); }
+            remove { this.RemoveHandler(btReCalClickEvent, value); }
+        }
+
+        private void btReCal_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btReCalClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btCleanUpClickEvent =
+            EventManager.RegisterRoutedEvent("BtCleanUpClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtCleanUpClick
+        {
+            add { this.AddHandler(btCleanUpClickEvent, value); }
+            remove { this.RemoveHandler(btCleanUpClickEvent, value); }
+        }
+
+        private void btCleanUp_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btCleanUpClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btCalibLeakClickEvent =
+            EventManager.RegisterRoutedEvent("BtCalibLeakClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtCalibLeakClick
+        {
+            add { this.AddHandler(btCalibLeakClickEvent, value); }
+            remove { this.RemoveHandler(btCalibLeakClickEvent, value); }
+        }
+
+        private void btCalibLeak_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btCalibLeakClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMarkerDetail1ClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarkerDetail1Click", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMarkerDetail1Click
+        {
+            add { this.AddHandler(btMarkerDetail1ClickEvent, value); }
+            remove { this.RemoveHandler(btMarkerDetail1ClickEvent, value); }
+        }
+
+        private void BtMarkerDetail1_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarkerDetail1ClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMarkerDetail2ClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarkerDetail2Click", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMarkerDetail2Click
+        {
+            add { this.AddHandler(btMarkerDetail2ClickEvent, value); }
+            remove { this.RemoveHandler(btMarkerDetail2ClickEvent, value); }
+        }
+
+        private void BtMarkerDetail2_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarkerDetail2ClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMarkerDetail3ClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarkerDetail3Click", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMarkerDetail3Click
+        {
+            add { this.AddHandler(btMarkerDetail3ClickEvent, value); }
+            remove { this.RemoveHandler(btMarkerDetail3ClickEvent, value); }
+        }
+
+        private void BtMarkerDetail3_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarkerDetail3ClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btMarkerDetail4ClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarkerDetail4Click", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtMarkerDetail4Click
+        {
+            add { this.AddHandler(btMarkerDetail4ClickEvent, value); }
+            remove { this.RemoveHandler(btMarkerDetail4ClickEvent, value); }
+        }
+
+        private void BtMarkerDetail4_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarkerDetail4ClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btManualTestStartClickEvent =
+            EventManager.RegisterRoutedEvent("BtManualTestStartClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtManualTestStartClick
+        {
+            add { this.AddHandler(btManualTestStartClickEvent, value); }
+            remove { this.RemoveHandler(btManualTestStartClickEvent, value); }
+        }
+
+        private void BtManualTestStart_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btManualTestStartClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+       public static readonly RoutedEvent btManualTestStopClickEvent =
+            EventManager.RegisterRoutedEvent("BtManualTestStopClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtManualTestStopClick
+        {
+            add { this.AddHandler(btManualTestStopClickEvent, value); }
+            remove { this.RemoveHandler(btManualTestStopClickEvent, value); }
+        }
+
+        private void BtManualTestStop_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btManualTestStopClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public static readonly RoutedEvent btManualTestPauseClickEvent =
+            EventManager.RegisterRoutedEvent("BtManualTestPauseClick", RoutingStrategy.Bubble,
+                                             typeof(RoutedEventHandler), typeof(TestMonitorControl));
+
+        public event RoutedEventHandler BtManualTestPauseClick
+        {
+            add { this.AddHandler(btManualTestPauseClickEvent, value); }
+            remove { this.RemoveHandler(btManualTestPauseClickEvent, value); }
+        }
+
+        private void BtManualTestPause_Click(object sender, RoutedEventArgs e)
+        {
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btManualTestPauseClickEvent);
+            this.RaiseEvent(RoutingEventArgs);
+        }
+
+        public void SetManualButtonColor(int status)
+        {
+            Dispatcher.Invoke(() =>
+            {
+                switch (status)
+                {
+                    case 0://default
+                        btManuatTestStart.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        btManuatTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        break;
+                    case 1://manual start
+                        btManuatTestStart.Background = new SolidColorBrush(Colors.DodgerBlue);
+                        break;
+                    case 2://manual stop
+                        btManuatTestStart.Background = (SolidColorBrush)this.FindResource("HoverButtonBackgroundColor");
+                        btManuatTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        break;
+                    default:
+                        break;
+                }
+            });
+        }
+
+        public void SetMarkerColor(int no, SolidColorBrush color)
+        {
+            leakRateChart.SetMarkerColor(no, color);
+            testPortPressChart.SetMarkerColor(no, color);
+        }
+    }
+}
