@@ -1,10 +1,7 @@
 using System;
 using System.Windows;
-using Ex;
 using AlraNex.MonitorViewModel;
 using System.Management;
-using Util;
-using ChartArea;
 
 namespace AlraNex
 { 

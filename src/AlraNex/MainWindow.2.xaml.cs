@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using AlraNex.MonitorViewModel;
-using AlraNex.ToolWindows;
 using SerialSetting;
 
 namespace AlraNex

@@ -8,7 +8,6 @@ using System.Text;
 using System.Management;
 using System.IO;
 using AlraNex.MonitorViewModel;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Chart;
 
 namespace AlraNex

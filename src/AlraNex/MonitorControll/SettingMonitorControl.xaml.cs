@@ -1,6 +1,3 @@
-using AlraNex.Buzz_Alarm;
-using AlraNex.MultiLanguage;
-using AlraNex.Myermation;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Concurrent;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using System;
 
 namespace AlraNex

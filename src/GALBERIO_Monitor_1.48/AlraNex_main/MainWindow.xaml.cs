@@ -3,11 +3,10 @@ using System.IO.Ports;
 using SerialSetting;
 using Microsoft.Win32;
 using System.Windows;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Windows.Threading;
 using AlraNex.MonitorViewModel;
 using System.Globalization;
-using AlraNex.Chart;
+using Chart;
 
 namespace AlraNex
 {
