@@ -42,6 +42,7 @@ namespace AlraNex.MonitorControll
             leakRateChart.SetMouseAssistFlag(true);
             leakRateChart.ShowSubText(true);
             chartScrollBar.init();
+            chartScrollBar.onValueChanged += chartScrollBar_onValueChanged;
 
             leakRateChart.onMouseMoved += OnMouseMoved;
             testPortPressChart.onMouseMoved += OnMouseMoved;

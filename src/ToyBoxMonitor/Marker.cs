@@ -73,13 +73,14 @@ namespace Chart
             {
                 if (mMakerList[mMakerList.Count - 1].time > endTime)
                 {
-                    for (int i = mMakerList.Count - 1; i > 0; i--)
+                    for (int i = mMakerList.Count - 1; i >= 0; i--)
                     {
                         if (mMakerList[i].time < endTime && mMakerList[i].time <= mChartParam.HorizontalShowRangeMax)
                         {
-                            return i;
+                            return i + 1;
                         }
                     }
+                    return 0;
                 }
                 return mMakerList.Count;
             }
