@@ -3413,7 +3413,7 @@ namespace AlraNex.MonitorViewModel
         {
             bool flag = false;
 
-            for (int i = 0; i < ERROR_CODE.Length - 1; i++)
+            for (int i = 0; i < ERROR_CODE.Length; i++)
             {
                 if (value.Contains(ERROR_CODE[i]))
                 {
