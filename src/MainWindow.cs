@@ -1027,7 +1027,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtCTHeSprayTestTimeClick(object sender, RoutedEventArgs e)
         {
-            mWriteCmd = new WriteCmdData("xG3", galberio.CTBGTime + ",0,1");
+            mWriteCmd = new WriteCmdData("xG3", galberio.CTHeSprayTime + ",0,1");
         }
 
         /// <summary>
@@ -1043,7 +1043,7 @@ namespace AlraNex
 
                 mCustomInputWindow.BtEnterClickEvent += new CustomInputWindow.MEventHandler(CustomInputWindow_BtEnterClickEvent);
                 //text + カンマ区切りstring to char
-                mCustomInputWindow.SetCustomText("%%%.%", mCList, galberio.CTBGTime);
+                mCustomInputWindow.SetCustomText("%%%.%", mCList, galberio.CTHeSprayTime);
                 mCustomInputWindow.Closed += (s, ea) =>
                 {
                     mCustomInputWindow = null;
@@ -1247,6 +1247,100 @@ namespace AlraNex
             }
             mCustomInputWindow.Show();
             mCustomInputWindow.Activate();
+        }
+
+        /// <summary>
+        /// データ計測 自動ボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtDataMeasureAutoClick(object sender, RoutedEventArgs e)
+        {
+            galberio.DataMeasureAuto = true;
+            galberio.DataMeasureManual = false;
+            testMonitorControl.SetDataMeasure(galberio.DataMeasureAuto);
+        }
+
+        /// <summary>
+        /// データ計測 手動ボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtDataMeasureManualClick(object sender, RoutedEventArgs e)
+        {
+            galberio.DataMeasureAuto = false;
+            galberio.DataMeasureManual = true;
+            testMonitorControl.SetDataMeasure(galberio.DataMeasureAuto);
+        }
+
+        /// <summary>
+        /// シリアル通信 RS-232Cボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtRS232CEnableClick(object sender, RoutedEventArgs e)
+        {
+            mWriteCmd = new WriteCmdData("xH4", "0");
+        }
+
+        /// <summary>
+        /// シリアル通信 RS-485ボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtRS485EnableClick(object sender, RoutedEventArgs e)
+        {
+            mWriteCmd = new WriteCmdData("xH4", "1");
+        }
+
+        /// <summary>
+        /// CmbBox RS232C通信速度の編集
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CmbRS232CBaudrateChanged(object sender, RoutedEventArgs e)
+        {
+            mWriteCmd = new WriteCmdData("xH5", settingMenuControl.cmbRS232CBaudrate.SelectedIndex.ToString());
+        }
+
+        /// <summary>
+        /// CmbBox RS485通信速度の編集
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CmbRS485BaudrateChanged(object sender, RoutedEventArgs e)
+        {
+            WriteRS485Setting(galberio.IsRS485Checksum);
+        }
+
+        /// <summary>
+        /// RS485 チェックサムボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtRS485ChecksumClick(object sender, RoutedEventArgs e)
+        {
+            WriteRS485Setting(!galberio.IsRS485Checksum);
+        }
+
+        /// <summary>
+        /// CmbBox RS485アドレスの編集
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CmbRS485AddressChanged(object sender, RoutedEventArgs e)
+        {
+            WriteRS485Setting(galberio.IsRS485Checksum);
+        }
+
+        /// <summary>
+        /// RS485 通信速度[0:9600 ／1:19200 ／2:38400],チェックサム[0:有効],アドレス[01-32]の書き込み
+        /// </summary>
+        /// <param name="isChecksum"></param>
+        private void WriteRS485Setting(bool isChecksum)
+        {
+            mWriteCmd = new WriteCmdData("xH6", settingMenuControl.cmbRS485Baudrate.SelectedIndex + ","
+                + (isChecksum ? "0" : "1") + "," + settingMenuControl.cmbRS485Address.SelectedItem);
         }
     }
 }

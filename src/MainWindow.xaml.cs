@@ -1,7 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows;
 using AlraNex.MonitorViewModel;
 using System.Management;
+using Chart;
+using SerialSetting;
 
 namespace AlraNex
 { 
@@ -10,6 +20,240 @@ namespace AlraNex
     /// </summary>
     public partial class MainWindow : Window
     {
+        private Galberio galberio;
+        //シリアル通信
+        private CommManager commManager;
+        //次に送信するコマンド (onDataReceived が次のコマンドを決める)
+        private WriteCmdData mWriteCmd = new WriteCmdData(GalberioCmd.CMD_READ_MODEL);
+        private bool isSettingComp;
+        //画面取得中
+        private bool mComRunning = true;
+        //コマンド送信間隔(ms)
+        private int cmdIntervalTime = 300;
+        private bool isTaskRunning;
+        private int LoopCount;
+        private bool IsxC0Send, IsxB9Send, IsXTHSend;
+        private bool isPopupClose, isMachineStop;
+        private bool isStartUp, isStopping;
+        private bool CalibLeakMode;
+        private bool onOutputButton;
+        private bool chartChangeFlag;
+        private int monitorUpdateCount, startupCount;
+
+        //Log書き込み
+        private FileManager mFileManager;
+        private int LogWriteState = Galberio.LOG_STATE_FINISH;
+        private Queue<string> mLogDataBuff = new Queue<string>();
+        private object LogDataLock = new object();
+        private List<LogData> mLogDataList = new List<LogData>();
+        private DateTime mLogStartDate, prevDateTime;
+        private long _prevDateTimeManual;
+        private bool IsFirstManualMeasurement = true;
+        private Stopwatch _stopwatch = new Stopwatch();
+
+        //グラフデータ
+        private List<SeriesData> lRateSeriesData = new List<SeriesData>();
+        private List<SeriesData> tpSeriesData = new List<SeriesData>();
+        private int lRateSeriesMaxSize = 100000;
+        private int tpSeriesMaxSize = 100000;
+        private DateTime chartStartTime;
+
+        //ダイアログ
+        private CustomInputWindow mCustomInputWindow;
+        private VideoPlayerWindow mVideoPlayerWindow;
+        private MarkerWindow mMarkerWindow;
+        private MarkerDifferenceWindow mMarkerDifferenceWindow;
+        //数値入力で使える文字
+        private List<char> mCList = new List<char>("0123456789");
+        private string EXTVacLeakValueUnitCode = "";
+        private string EXTSnifLeakValueUnitCode = "";
+
+        //名前リスト
+        private ObservableCollection<string> mPropertyNameList = new ObservableCollection<string>();
+        private ObservableCollection<string> mOperatorNameList = new ObservableCollection<string>();
+        private ObservableCollection<string> mProductNameList = new ObservableCollection<string>();
+
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            galberio = new Galberio();
+            galberio.PropertyNameList = mPropertyNameList;
+            galberio.OperatorNameList = mOperatorNameList;
+            galberio.ProductNameList = mProductNameList;
+            DataContext = galberio;
+
+            commManager = new CommManager(onDataReceived);
+            mFileManager = new FileManager();
+
+            testMonitorControl.moveScrollBar += MoveScrollBar;
+            testMonitorControl.onChartAreaMouseDown += OnChartAreaMouseDown;
+            testMonitorControl.moveMousePosition += MoveChartAreaMouseMoved;
+            testMonitorControl.onChartAreaKeyDown += OnChartAreaKeyDown;
+
+            //シリアルポートと通信速度
+            foreach (var port in SerialPort.GetPortNames())
+            {
+                startUpMonitorControl.cmbSerialCom.Items.Add(port);
+            }
+            startUpMonitorControl.cmbSerialCom.SelectedIndex = 0;
+            startUpMonitorControl.cmbSerialBoadRate.Items.Add("9600bps");
+            startUpMonitorControl.cmbSerialBoadRate.Items.Add("19200bps");
+            startUpMonitorControl.cmbSerialBoadRate.Items.Add("38400bps");
+            startUpMonitorControl.cmbSerialBoadRate.SelectedIndex = galberio.COMBaudRate;
+
+            //初期のファイル名と計測モード
+            BtLogFileDefaultClick(this, null);
+            BtOutputFileDefaultClick(this, null);
+            BtDataMeasureAutoClick(this, null);
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            isTaskRunning = true;
+            MonitorUpdateTask();
+            CommTask();
+        }
+
+        private async void Window_Closing(object sender, CancelEventArgs e)
+        {
+            mComRunning = false;
+            //記録中のLogを書き終えてから閉じる
+            if (LogWriteState != Galberio.LOG_STATE_FINISH)
+            {
+                e.Cancel = true;
+                LogWriteState = Galberio.LOG_STATE_INSERT_MARKER;
+                while (LogWriteState != Galberio.LOG_STATE_FINISH)
+                {
+                    await Task.Delay(100);
+                }
+                Close();
+                return;
+            }
+            isTaskRunning = false;
+            commManager.Close();
+        }
+
+        /// <summary>
+        /// 通信タスク: mWriteCmd を送信して応答 (またはタイムアウト) を待つ
+        /// </summary>
+        private async void CommTask()
+        {
+            while (isTaskRunning)
+            {
+                if (mComRunning && commManager.isConnected() && !commManager.IsTimeout())
+                {
+                    if (isPopupClose)
+                    {
+                        isPopupClose = false;
+                        mWriteCmd = new WriteCmdData(GalberioCmd.CMD_POPUP_CLOSE);
+                    }
+                    else if (isMachineStop)
+                    {
+                        isMachineStop = false;
+                        mWriteCmd = new WriteCmdData(GalberioCmd.CMD_MACHINE_STOP);
+                    }
+                    commManager.Write(mWriteCmd.CMD, mWriteCmd.PARAM);
+                    galberio.SendData = mWriteCmd.CMD;
+                    while (!commManager.GetIsReceiveComplete() && !commManager.IsTimeout())
+                    {
+                        await Task.Delay(10);
+                    }
+                }
+                await Task.Delay(50);
+            }
+        }
+
+        //浮動小数の誤差を除いて10のべき乗にする
+        private double RoundDown(double value)
+        {
+            return value > 0 ? Math.Pow(10, Math.Round(Math.Log10(value))) : value;
+        }
+
+        private bool IsNumber(string value)
+        {
+            return double.TryParse(value, out _);
+        }
+
+        //フォルダ内の 日付_製番.csv の製番の最大 (無ければ0)
+        private int GetProductNo(string folder)
+        {
+            int productNo = 0;
+            if (Directory.Exists(folder))
+            {
+                foreach (var file in Directory.GetFiles(folder, "*.csv"))
+                {
+                    var match = Regex.Match(Path.GetFileNameWithoutExtension(file), @"^\d{8}_(\d{6})$");
+                    if (match.Success)
+                    {
+                        productNo = Math.Max(productNo, int.Parse(match.Groups[1].Value));
+                    }
+                }
+            }
+            return productNo;
+        }
+
+        //サンプリング周期(ms) 選択は秒
+        private long getSamplingCycle()
+        {
+            return long.Parse(settingMenuControl.cmbSamplingCycle.SelectedItem.ToString()) * 1000;
+        }
+
+        //Marker追加対象 (0はなし)
+        private void SetMarkerAddFlag(int no)
+        {
+            galberio.MarkerAddFlag1 = no == 1;
+            galberio.MarkerAddFlag2 = no == 2;
+            galberio.MarkerAddFlag3 = no == 3;
+            galberio.MarkerAddFlag4 = no == 4;
+            testMonitorControl.SetMarkerAddFlag(no, no != 0);
+        }
+
+        //Markerの削除
+        private void RemoveMarker(int no)
+        {
+            testMonitorControl.RemoveMarker(no);
+            switch (no)
+            {
+                case 1:
+                    galberio.MarkerAddFlag1 = false;
+                    galberio.MarkerTime1 = galberio.MarkerLRate1 = galberio.MarkerTP1 = "";
+                    break;
+                case 2:
+                    galberio.MarkerAddFlag2 = false;
+                    galberio.MarkerTime2 = galberio.MarkerLRate2 = galberio.MarkerTP2 = "";
+                    break;
+                case 3:
+                    galberio.MarkerAddFlag3 = false;
+                    galberio.MarkerTime3 = galberio.MarkerLRate3 = galberio.MarkerTP3 = "";
+                    break;
+                case 4:
+                    galberio.MarkerAddFlag4 = false;
+                    galberio.MarkerTime4 = galberio.MarkerLRate4 = galberio.MarkerTP4 = "";
+                    break;
+            }
+        }
+
+        //全Markerの初期化
+        private void MarkerDataInit()
+        {
+            for (int no = 1; no <= 4; no++)
+            {
+                RemoveMarker(no);
+            }
+        }
+
+        //グラフデータのリセット
+        private void ChartReset(DateTime now)
+        {
+            lRateSeriesData.Clear();
+            tpSeriesData.Clear();
+            mLogDataList.Clear();
+            testMonitorControl.DataReset(galberio.TimeRangeScaleNo);
+            chartStartTime = now;
+            galberio.TimerResetFlag = false;
+        }
+
         //リークレートレンジ設定
         private void SetLeakRateRange(string reLeakRate)
         {

@@ -234,6 +234,63 @@ namespace AlraNex
                 }
             }
         }
+
+        /// <summary>
+        /// Manual Test Start buttonイベント
+        /// </summary>
+        /// <param name="sender"> イベント発生オブジェクト </param>
+        /// <param name="e"> イベント情報 </param>
+        private void BtManualTestStartClick(object sender, RoutedEventArgs e)
+        {
+            // 停止からの開始はグラフをリセット
+            if (galberio.ManualTestStatus != Galberio.MANUAL_TEST_PAUSE)
+            {
+                IsFirstManualMeasurement = true;
+            }
+            galberio.ManualTestStatus = Galberio.MANUAL_TEST_START;
+            galberio.IsManualTestPause = false;
+            galberio.IsManualTestStop = false;
+            testMonitorControl.SetManualButtonColor(galberio.ManualTestStatus);
+
+            // Log記録開始
+            if (LogWriteState == Galberio.LOG_STATE_FINISH)
+            {
+                FileWriteTask();
+            }
+        }
+
+        /// <summary>
+        /// Manual Test Pause buttonイベント
+        /// </summary>
+        /// <param name="sender"> イベント発生オブジェクト </param>
+        /// <param name="e"> イベント情報 </param>
+        private void BtManualTestPauseClick(object sender, RoutedEventArgs e)
+        {
+            galberio.ManualTestStatus = Galberio.MANUAL_TEST_PAUSE;
+            galberio.IsManualTestPause = true;
+            _stopwatch.Stop();
+            testMonitorControl.SetManualButtonColor(galberio.ManualTestStatus);
+        }
+
+        /// <summary>
+        /// Manual Test Stop buttonイベント
+        /// </summary>
+        /// <param name="sender"> イベント発生オブジェクト </param>
+        /// <param name="e"> イベント情報 </param>
+        private void BtManualTestStopClick(object sender, RoutedEventArgs e)
+        {
+            galberio.ManualTestStatus = Galberio.MANUAL_TEST_STOP;
+            galberio.IsManualTestPause = false;
+            galberio.IsManualTestStop = true;
+            _stopwatch.Stop();
+            testMonitorControl.SetManualButtonColor(galberio.ManualTestStatus);
+
+            // Log記録終了
+            if (LogWriteState != Galberio.LOG_STATE_FINISH)
+            {
+                LogWriteState = Galberio.LOG_STATE_INSERT_MARKER;
+            }
+        }
         #endregion
 
         #region RangeChangeGroupイベント

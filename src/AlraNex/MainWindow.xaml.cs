@@ -481,6 +481,20 @@ namespace AlraNex
         }
 
         /// <summary>
+        /// テスト画面への遷移
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MenuItem_Test_Click(object sender, RoutedEventArgs e)
+        {
+            startUpMonitorControl.Visibility = Visibility.Hidden;
+            testMonitorControl.Visibility = Visibility.Visible;
+            settingMenuControl.Visibility = Visibility.Hidden;
+            informationMenuControl.Visibility = Visibility.Hidden;
+            externalIOControl.Visibility = Visibility.Hidden;
+        }
+
+        /// <summary>
         /// サービスセンター一覧情報表示
         /// </summary>
         /// <param name="sender"></param>

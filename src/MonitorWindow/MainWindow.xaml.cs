@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
@@ -559,7 +560,7 @@ namespace AlraNex
                 for (int i = 0; i < mLogDataList.Count; i++)
                 {
 
-                    if (mLogDataList[i].TEST_TIME <= minvalue)
+                    if (mLogDataList[i].TEST_TIME >= minvalue)
                     {
                         TimeSpan ts = TimeSpan.FromMilliseconds(leakRatedata.time);
 
@@ -682,7 +683,7 @@ namespace AlraNex
                     mFileManager.Write(galberio.LogFolderPath, galberio.OutputFileName, Galberio.OUTPUT_FILE_HEADER, true);
                 }
 
-                int rows = mFileManager.GetFleRows(galberio.OutputFileName);
+                int rows = mFileManager.GetFleRows(galberio.LogFolderPath + "/" + galberio.OutputFileName);
 
                 String flowType = "";
                 if (statusNo == 18 || statusNo == 21)
@@ -941,6 +942,59 @@ namespace AlraNex
             }
             mMarkerWindow.Show();
             mMarkerWindow.Activate();
+        }
+
+        private void BtMarkerDetail4Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (mMarkerWindow == null)
+            {
+                mMarkerWindow = new MarkerWindow("4", galberio.MarkerName4, galberio.MarkerLRate4, galberio.MarkerTP4, galberio.MarkerTime4, galberio.MarkerComment4);
+                mMarkerWindow.BtMakerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.Closed += (s, ea) =>
+                {
+                    mMarkerWindow = null;
+                };
+            }
+            mMarkerWindow.Show();
+            mMarkerWindow.Activate();
+        }
+
+        /*
+	 * Marker一覧ボタンのイベント(1-4)
+	 */
+        private void BtMaker1ListClick(object sender, RoutedEventArgs e)
+        {
+            ShowMarkerList(1);
+        }
+
+        private void BtMaker2ListClick(object sender, RoutedEventArgs e)
+        {
+            ShowMarkerList(2);
+        }
+
+        private void BtMaker3ListClick(object sender, RoutedEventArgs e)
+        {
+            ShowMarkerList(3);
+        }
+
+        private void BtMaker4ListClick(object sender, RoutedEventArgs e)
+        {
+            ShowMarkerList(4);
+        }
+
+        /*
+	 * Markerの点 (時間, リークレート, テストポート圧力) を一覧表示
+	 */
+        private void ShowMarkerList(int no)
+        {
+            var lRateList = testMonitorControl.leakRateChart.GetMarkerList(no);
+            var tpList = testMonitorControl.testPortPressChart.GetMarkerList(no);
+            var markerList = new List<MarkerData>();
+            for (int i = 0; i < lRateList.Count && i < tpList.Count; i++)
+            {
+                markerList.Add(new MarkerData(lRateList[i].time, String.Format("{0:0.00E+00}", lRateList[i].value), String.Format("{0:0.00E+00}", tpList[i].value)));
+            }
+            new MakerListWindow(markerList).Show();
         }
 
     }

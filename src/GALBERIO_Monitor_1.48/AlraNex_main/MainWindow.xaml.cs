@@ -64,7 +64,7 @@ namespace AlraNex
 									settingMenuControl.SetPressureUnit(false);
 								}
 							}));
-							mWriteCmd = new MonitorViewModel.WriteCmdData("JJ1");
+							mWriteCmd = new MonitorViewModel.WriteCmdData("XG0");
 							isSettingComp = true;
 						}
 						else
@@ -890,7 +890,8 @@ namespace AlraNex
 						}
 						));
 						ret = true;
-						isSettingComp = true; break;
+						isSettingComp = true;
+						mWriteCmd = new MonitorViewModel.WriteCmdData("XI0"); break;
 					case "XI0":
 						receiveDataList = commData.receiveData.Split('/');
 						if (receiveDataList.Length < 7)
@@ -942,6 +943,7 @@ namespace AlraNex
 						}));
 						ret = true;
 						isSettingComp = true;
+						mWriteCmd = new MonitorViewModel.WriteCmdData("XE0");
 						break;
 					case "xC1"://リークレートのガス選択
 						if (!commData.sendParam.Equals(""))
@@ -1073,6 +1075,7 @@ namespace AlraNex
 						testMonitorControl.SetLRateChartSetpoint3Value(double.Parse(galberio.Setpoint3));
 						ret = true;
 						isSettingComp = true;
+						mWriteCmd = new MonitorViewModel.WriteCmdData("JJ1");
 						break;
 
 					case "xC2":     //リークレートの単位設定：[-J]=>[torr], [-P]=>[mbar]
@@ -1195,7 +1198,16 @@ namespace AlraNex
 							ret = IsSettingComp(commData.receiveData);
 							if (!ret) break;
 							mWriteCmd = new MonitorViewModel.WriteCmdData("xH4");
+							break;
 						}
+						if (commData.receiveData.Length < 1)
+						{
+							break;
+						}
+						galberio.IsRS232C = commData.receiveData.Equals("0");
+						galberio.IsRS485 = !galberio.IsRS232C;
+						ret = true;
+						isSettingComp = true;
 						break;
 
 					case "xH5":     //RS232Cの通信速度（38400=”0”固定）
