@@ -91,7 +91,14 @@ namespace SerialSetting
             if (serialPort != null)
             {
                 serialPort.DataReceived -= SerialPort_DataReceived;
-                serialPort.Close();
+                try
+                {
+                    serialPort.Close();
+                }
+                catch (Exception)
+                {
+                    //抜かれたポート
+                }
             }
         }
 
@@ -110,7 +117,14 @@ namespace SerialSetting
                 }
                 mIsReceiveComplete = false;
                 mRequests.Enqueue(new KeyValuePair<CommData, DateTime>(new CommData() { sendCommand = cmd, sendParam = param }, DateTime.Now));
-                mSerialPort.Write(cmd + param + "\r");
+                try
+                {
+                    mSerialPort.Write(cmd + param + "\r");
+                }
+                catch (Exception)
+                {
+                    //書けない要求は応答が無いのでタイムアウトになり、開き直す
+                }
             }
         }
 

@@ -890,8 +890,8 @@ namespace AlraNex
 						}
 						));
 						ret = true;
-						isSettingComp = true;
-						mWriteCmd = new MonitorViewModel.WriteCmdData("XI0"); break;
+						mWriteCmd = new MonitorViewModel.WriteCmdData("XI0");
+						isSettingComp = true; break;
 					case "XI0":
 						receiveDataList = commData.receiveData.Split('/');
 						if (receiveDataList.Length < 7)
