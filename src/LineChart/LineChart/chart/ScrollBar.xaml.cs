@@ -16,7 +16,8 @@ namespace Chart
         public delegate void DelegateValueChanged(int minValue, int maxValue);
         public event DelegateValueChanged onValueChanged;
 
-        double mRangeMin, mRangeMax;
+        //表示範囲の最大 (0 は未設定)
+        double mRangeMax;
         double mStartTime, mEndTime;
         double mPosition = 100;
         int mTimeScale;
@@ -34,7 +35,6 @@ namespace Chart
 
         public void SetHorizontalRange(double min, double max)
         {
-            mRangeMin = min;
             mRangeMax = max;
         }
 
@@ -73,7 +73,7 @@ namespace Chart
             {
                 mTimeScale = no;
             }
-            mRangeMin = mRangeMax = 0;
+            mRangeMax = 0;
             mStartTime = mEndTime = 0;
             mPosition = 100;
             update();
