@@ -13,6 +13,15 @@ namespace AlraNex.Tests
     {
         readonly BlockingCollection<CommData> mReceived = new BlockingCollection<CommData>();
 
+        // Dispatcher の無いテストでは受信処理を受信スレッドで順に呼ぶ
+        CommManager Open(PtyPair pty, int timeoutMs)
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            var commManager = new CommManager(data => { mReceived.Add(data); return true; });
+            Assert.True(commManager.Open(pty.AppPort, 38400, timeoutMs));
+            return commManager;
+        }
+
         CommData Next()
         {
             Assert.True(mReceived.TryTake(out var commData, 5000), "no reply");
@@ -26,8 +35,7 @@ namespace AlraNex.Tests
             using (var detector = new Detector(pty.DevicePort))
             {
                 detector.Start();
-                var commManager = new CommManager(data => { mReceived.Add(data); return true; });
-                Assert.True(commManager.Open(pty.AppPort, 38400, 3000));
+                var commManager = Open(pty, 3000);
                 Assert.True(commManager.isConnected());
                 Assert.Equal(pty.AppPort, commManager.GetConnectPortName());
 
@@ -62,8 +70,7 @@ namespace AlraNex.Tests
             using (var detector = new Detector(pty.DevicePort))
             {
                 detector.Start();
-                var commManager = new CommManager(data => { mReceived.Add(data); return true; });
-                Assert.True(commManager.Open(pty.AppPort, 38400, 3000));
+                var commManager = Open(pty, 3000);
 
                 commManager.Write("xC2", "3");
                 var write = Next();
@@ -84,8 +91,7 @@ namespace AlraNex.Tests
             using (var detector = new Detector(pty.DevicePort))
             {
                 detector.Start();
-                var commManager = new CommManager(data => { mReceived.Add(data); return true; });
-                Assert.True(commManager.Open(pty.AppPort, 38400, 300));
+                var commManager = Open(pty, 300);
 
                 commManager.Write("ZZZ");
                 Assert.False(commManager.IsTimeout());
