@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -88,7 +89,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void btEnter_Click(object sender, RoutedEventArgs e)
         {
-            if (!mFormat.IsMatch(this.tbValue.Text))
+            // 日付の書式 (yyyy/MM/dd) はある日付だけ
+            if (!mFormat.IsMatch(this.tbValue.Text)
+                || (this.tbFormat.Text == "####/##/##" && !DateTime.TryParseExact(this.tbValue.Text, "yyyy/MM/dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _)))
             {
                 MessageBox.Show("Please input in the format " + this.tbFormat.Text, this.Title);
                 return;

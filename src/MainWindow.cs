@@ -65,11 +65,11 @@ namespace AlraNex
             {
                 if (data[i] == '1')
                 {
-                    galberio.EXTInput[i] = false;
+                    galberio.EXTInput[i] = true;
                 }
                 else if (data[i] == '0')
                 {
-                    galberio.EXTInput[i] = true;
+                    galberio.EXTInput[i] = false;
                 }
             }
         }

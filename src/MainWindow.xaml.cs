@@ -250,6 +250,7 @@ namespace AlraNex
             tpSeriesData.Clear();
             mLogDataList.Clear();
             testMonitorControl.DataReset(galberio.TimeRangeScaleNo);
+            MarkerDataInit();
             chartStartTime = now;
             galberio.TimerResetFlag = false;
         }

@@ -495,6 +495,20 @@ namespace AlraNex
         }
 
         /// <summary>
+        /// 立ち上げ画面への遷移
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MenuItem_StartUp_Click(object sender, RoutedEventArgs e)
+        {
+            startUpMonitorControl.Visibility = Visibility.Visible;
+            testMonitorControl.Visibility = Visibility.Hidden;
+            settingMenuControl.Visibility = Visibility.Hidden;
+            informationMenuControl.Visibility = Visibility.Hidden;
+            externalIOControl.Visibility = Visibility.Hidden;
+        }
+
+        /// <summary>
         /// サービスセンター一覧情報表示
         /// </summary>
         /// <param name="sender"></param>

@@ -116,12 +116,12 @@ namespace Chart
         }
 
         /// <summary>
-        /// 時間のデータと座標 (データなし、またはエリア外は -1)
+        /// 時間のデータと座標 (データなしは -1)
         /// </summary>
         public SeriesData getSeriesDataToTime(double mTime, double px)
         {
             var list = getList();
-            if (list.Count == 0 || px < mChartParam.ChartAreaLeftPosition || px > mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize)
+            if (list.Count == 0)
             {
                 return new SeriesData(-1, -1) { pX = -1, pY = -1 };
             }
