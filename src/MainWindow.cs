@@ -310,28 +310,28 @@ namespace AlraNex
         /// <param name="e"></param>
         private void TbOutputFileNameTextChanged(object sender, RoutedEventArgs e)
         {
-            if (!galberio.OutputFileName.Equals("") && galberio.OutputFileName.Length != 8)
+            if (!galberio.OutputFileName.Equals("") && galberio.OutputFileName.Length == 8)
             {
                 //日付のみかチェック
-                if (!Regex.IsMatch(galberio.OutputFileName, @"(\d{8})", RegexOptions.ECMAScript))
+                if (Regex.IsMatch(galberio.OutputFileName, @"(\d{8})", RegexOptions.ECMAScript))
                 {
                     if (galberio.OutputFileName.All(char.IsDigit))
                     {
-                        galberio.IsOutputFileCustom = true;
+                        galberio.IsOutputFileCustom = false;
                     }
                     else
                     {
-                        galberio.IsOutputFileCustom = false;
+                        galberio.IsOutputFileCustom = true;
                     }
                 }
                 else
                 {
-                    galberio.IsOutputFileCustom = false;
+                    galberio.IsOutputFileCustom = true;
                 }
             }
             else
             {
-                galberio.IsOutputFileCustom = false;
+                galberio.IsOutputFileCustom = true;
             }
         }
 

@@ -152,11 +152,11 @@ namespace AlraNex
 
             if (time < (1000*3600))
             {
-                fTime = String.Format("{0}:{1}.{2}", tTime.Minutes, tTime.Seconds, tTime.Milliseconds);
+                fTime = String.Format("{0}:{1:00}.{2:000}", tTime.Minutes, tTime.Seconds, tTime.Milliseconds);
             }
             else
             {
-                fTime = String.Format("{0}:{1}:{2}.{3}", tTime.Hours, tTime.Minutes, tTime.Seconds, tTime.Milliseconds);
+                fTime = String.Format("{0}:{1:00}:{2:00}.{3:000}", tTime.Hours, tTime.Minutes, tTime.Seconds, tTime.Milliseconds);
             }
 
             return fTime;

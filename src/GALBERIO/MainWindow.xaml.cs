@@ -44,7 +44,7 @@ namespace AlraNex
                                                 FileShare.ReadWrite);
                         var reader = new StreamReader(fileStream);
 
-                        await Task.Run(() =>
+                        await Dispatcher.InvokeAsync(() =>
                         {
                             //ファイルを開く前の初期化
                             try
@@ -90,11 +90,11 @@ namespace AlraNex
                                                 galberio.PressureUnit = values[1];
                                                 continue;
                                         }
-                                        if (values.Length > 2 && IsNumber(values[1]) && IsNumber(values[2]) && IsNumber(values[3]))
+                                        if (values.Length > 3 && IsNumber(values[1]) && IsNumber(values[2]) && IsNumber(values[3]))
                                         {
                                             lRateSeriesData.Add(new SeriesData(int.Parse(values[1]), Double.Parse(values[2])));
                                             tpSeriesData.Add(new SeriesData(int.Parse(values[1]), double.Parse(values[3])));
-                                            if (values.Length > 7)
+                                            if (values.Length > 8)
                                             {
                                                 SeriesData lRateMakerData = null;
                                                 SeriesData tpMakerData = null;
@@ -175,6 +175,7 @@ namespace AlraNex
                             }
                             finally
                             {
+                                reader.Close();
                                 if (lRateSeriesData.Count > 1 && tpSeriesData.Count > 1)
                                 {
                                     testMonitorControl.AddLateSeriesData(lRateSeriesData);
@@ -216,7 +217,8 @@ namespace AlraNex
                                 }
                                 else
                                 {
-                                    galberio.ProductNo = String.Format("{0:D6}", (int.Parse(galberio.ProductNo) + 1));
+                                    int.TryParse(galberio.ProductNo, out int productNo);
+                                    galberio.ProductNo = String.Format("{0:D6}", (productNo + 1));
                                 }
                             }
 

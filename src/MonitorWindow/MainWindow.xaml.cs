@@ -30,7 +30,7 @@ namespace AlraNex
 
             String temp = String.Format("{0:0.000E+00}", leakRateValue);
 
-            int threshold = (int)Math.Log10(leakRateValue);
+            int threshold = (int)Math.Floor(Math.Log10(leakRateValue));
 
             if (threshold > -100)
             {

@@ -23,7 +23,7 @@ namespace AlraNex
 
                 //表示中のリークレートからレンジを設定する
                 double leakratevalue = double.Parse(galberio.LeakRateValue);
-                int range = (int)(Math.Log10(leakratevalue));
+                int range = (int)Math.Floor(Math.Log10(leakratevalue));
                 switch (galberio.LeakRateUnit)
                 {
                     case "Pa⋅m³/s":
@@ -313,7 +313,7 @@ namespace AlraNex
             //対数の場合は指数表示の最大最小を1のべき乗に丸める
             if (testMonitorControl.cmbChartType.SelectedIndex == 1)
             {
-                int range = (int)(Math.Log10(galberio.LeakRateGraphIndicationRangeMin));
+                int range = (int)Math.Floor(Math.Log10(galberio.LeakRateGraphIndicationRangeMin));
 
                 galberio.LeakRateGraphIndicationRangeMax = Math.Pow(10, (range + 1));
                 galberio.LeakRateGraphIndicationRangeMin = Math.Pow(10, (range));
