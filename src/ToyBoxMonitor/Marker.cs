@@ -59,7 +59,7 @@ namespace Chart
             {
                 for (int i = 0; i < mMakerList.Count; i++)
                 {
-                    if (startTime < mMakerList[i].time && mChartParam.HorizontalShowRangeMin <= mMakerList[i].time)
+                    if (startTime <= mMakerList[i].time && mChartParam.HorizontalShowRangeMin <= mMakerList[i].time)
                     {
                         return i;
                     }

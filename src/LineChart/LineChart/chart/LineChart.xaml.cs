@@ -565,6 +565,7 @@ namespace Chart
         //Series Draw Type 설정
         public void SetSeriesType(int scaleType, int drawType, bool useTimeScale)
         {
+            mChartParam.SeriesScaleType = scaleType;
             mChartParam.SeriesDrawType = drawType;
             mChartParam.UseTimeScale = useTimeScale;
         }
@@ -922,7 +923,7 @@ namespace Chart
 
             MakerPoint = mousePosition;
 
-            onMouseDown(mousePosition);
+            onMouseDown?.Invoke(mousePosition);
         }
         
         private void chartAreaCanvas_MouseMove(object sender, MouseEventArgs e)
@@ -952,7 +953,7 @@ namespace Chart
                     }
                 }
                 
-                onMouseMoved(mousePosition, mChartParam.IsMouseEnter);
+                onMouseMoved?.Invoke(mousePosition, mChartParam.IsMouseEnter);
             }
 
         }
@@ -991,7 +992,7 @@ namespace Chart
 
         private void Canvas_KeyDown(object sender, KeyEventArgs e)
         {
-            Point point = onKeyDown(e.Key, MakerPoint);
+            Point point = onKeyDown?.Invoke(e.Key, MakerPoint) ?? MakerPoint;
             MakerPoint = point;
             e.Handled = true;
         }

@@ -206,7 +206,7 @@ namespace Chart
                     if (mChartParam.HorizontalAxisTitleShow)
                     {
                         tb.Text = mChartParam.HorizontalAxisTitle;
-                        posx = (mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize) / 2 + mChartParam.ChartAreaLeftPosition + ChartUtil.MeasureTextWidth(tb) / 2;
+                        posx = mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize / 2 - ChartUtil.MeasureTextWidth(tb) / 2;
                         posy = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize + mChartParam.FontSize * 2 + 10;
                         Canvas.SetLeft(tb, posx);
                         Canvas.SetTop(tb, posy);
@@ -218,7 +218,7 @@ namespace Chart
                     {
                         tb.Text = mChartParam.VerticalAxisTitle;
                         posx = ChartUtil.MeasureText(mChartParam.VerticalAxisTitle, mChartParam.FontSize).Height;
-                        posy = (mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize - mChartParam.ChartAreaBottomMargin) / 2 + mChartParam.ChartAreaTopPosition + ChartUtil.MeasureTextWidth(tb) / 2;
+                        posy = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize / 2 + ChartUtil.MeasureTextWidth(tb) / 2;
                         Canvas.SetLeft(tb, posx);
                         Canvas.SetTop(tb, posy);
                         rotateTransform1.Angle = -90;
@@ -333,9 +333,9 @@ namespace Chart
                             string[] str_split = String.Format("{0:0.0E+00}", mChartParam.VerticalShowRangeMax).Split('E');
                             if (str_split.Length > 1)
                             {
-                                int ui_val = (int)double.Parse(str_split[0]);
+                                double ui_val = double.Parse(str_split[0]);
                                 int exp_val = int.Parse(str_split[1]) - 1;
-                                int scale_label_val = 10 / (mChartParam.VerticalAxisScaleNum + 1);
+                                double scale_label_val = 10.0 / (mChartParam.VerticalAxisScaleNum + 1);
 
                                 scale_width = mChartParam.ChartAreaHeightSize / (mChartParam.VerticalAxisScaleNum + 1);
                                 for (int j = 0; j < mChartParam.VerticalAxisScaleNum + 2; j++)
@@ -348,11 +348,11 @@ namespace Chart
 
                                     if (exp_val == 0)
                                     {
-                                        tb.Text = string.Format("{0:0}.0x10+0", ui_val * scale_label_val * (mChartParam.VerticalAxisScaleNum + 2 - j - 1));
+                                        tb.Text = string.Format("{0:0.0}x10+0", ui_val * scale_label_val * (mChartParam.VerticalAxisScaleNum + 2 - j - 1));
                                     }
                                     else
                                     {
-                                        tb.Text = string.Format("{0:0}.0x10{1:0}", ui_val * scale_label_val * (mChartParam.VerticalAxisScaleNum + 2 - j - 1), exp_val.ToString("+#; -#"));
+                                        tb.Text = string.Format("{0:0.0}x10{1:0}", ui_val * scale_label_val * (mChartParam.VerticalAxisScaleNum + 2 - j - 1), exp_val.ToString("+#; -#"));
                                     }
                                     if (System.Environment.Is64BitProcess == true)
                                     {
@@ -435,6 +435,10 @@ namespace Chart
 
         public void draw()
         {
+            if (!showFlag)
+            {
+                return;
+            }
             drawAxis();
             drawScale();
             drawScaleText();
