@@ -22,6 +22,7 @@ namespace SerialSetting
         private int mTimeout;
         private bool mIsTimeout;
         private volatile bool mIsReceiveComplete = true;
+        private int mPostedCount;
 
         public CommManager(Func<CommData, bool> onDataReceived)
         {
@@ -178,6 +179,7 @@ namespace SerialSetting
         //受信処理へ渡し、終わったら受信完了にする
         private void Deliver(CommData commData)
         {
+            mPostedCount++;
             SendOrPostCallback callback = state =>
             {
                 try
@@ -188,7 +190,8 @@ namespace SerialSetting
                 {
                     lock (mLock)
                     {
-                        if (mRequests.Count == 0)
+                        mPostedCount--;
+                        if (mRequests.Count == 0 && mPostedCount == 0)
                         {
                             mIsReceiveComplete = true;
                         }

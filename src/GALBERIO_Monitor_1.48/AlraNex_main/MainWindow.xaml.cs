@@ -170,7 +170,7 @@ namespace AlraNex
 							galberio.TestCmdNo = 2;
 						}
 						var now = DateTime.Now;
-						if (galberio.IsTesting == true)
+						if (galberio.IsTesting == true && receiveDataList.Length > 15)
 						{
 							if (galberio.DataMeasureAuto == true && galberio.TimerResetFlag == true)
 							{
@@ -324,7 +324,7 @@ namespace AlraNex
 						break;
 					case "JJ1":
 						receiveDataList = commData.receiveData.Split('/');
-						if (commData.receiveData.Length >= 15)
+						if (receiveDataList.Length > 15)
 						{
 							string[] param = receiveDataList[0].Split(',');
 							galberio.MessageNo = int.Parse(param[0]);
@@ -2603,7 +2603,7 @@ namespace AlraNex
 							break;
 						}
 						receiveDataList = commData.receiveData.Split('/');
-						if (commData.receiveData.Length > 5)
+						if (receiveDataList.Length > 5)
 						{
 							C9Command(receiveDataList[0]);
 
@@ -2708,7 +2708,7 @@ namespace AlraNex
 				if (mWriteCmd.CMD == commData.sendCommand)
 				{
 					//Firmウェーバーが1.58未満になると、以下のcommandのみ処理されます
-					if (!galberio.FirmVersion.Equals("") && double.Parse(galberio.FirmVersion) < 1.58)
+					if (!galberio.FirmVersion.Equals("") && double.Parse(galberio.FirmVersion, CultureInfo.InvariantCulture) < 1.58)
 					{
 						switch (galberio.TestCmdNo)
 						{

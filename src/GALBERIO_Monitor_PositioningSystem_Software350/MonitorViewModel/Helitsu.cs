@@ -3759,7 +3759,7 @@ namespace AlraNex.MonitorViewModel
             set
             {
                 timerResetFlag = value;
-                this.NotifyPropertyChanged("timerResetFlag");
+                this.NotifyPropertyChanged("TimerResetFlag");
             }
         }
 
