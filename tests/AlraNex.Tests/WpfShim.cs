@@ -1,4 +1,4 @@
-// テスト専用: Helitsu.cs が使う WPF の型 (SolidColorBrush, Color, Colors) だけの代わり。Linux には WPF が無い。
+// テスト専用: Galberio.cs が使う WPF の型 (SolidColorBrush, Color, Colors) だけの代わり。Linux には WPF が無い。
 namespace System.Windows.Media
 {
     public struct Color
