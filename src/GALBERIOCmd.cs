@@ -91,136 +91,136 @@ namespace AlraNex
 
         public static string getStatusMessage(string no)
         {
-            string retsult = "";
+            string result = "";
 
             switch (no)
             {
                 case "00":
-                    retsult = "READY";
+                    result = "READY";
                     break;
                 case "01":
-                    retsult = "START-UP";
+                    result = "START-UP";
                     break;
                 case "02":
-                    retsult = "START-UP AT AUTO MODE";
+                    result = "START-UP AT AUTO MODE";
                     break;
                 case "03":
-                    retsult = "START-UP AT ULTRA FLOW";
+                    result = "START-UP AT ULTRA FLOW";
                     break;
                 case "04":
-                    retsult = "START-UP AT FINE FLOW";
+                    result = "START-UP AT FINE FLOW";
                     break;
                 case "05":
-                    retsult = "START-UP AT GROSS FLOW";
+                    result = "START-UP AT GROSS FLOW";
                     break;
                 case "06":
-                    retsult = "START-UP AT SNIFFER/A";
+                    result = "START-UP AT SNIFFER/A";
                     break;
                 case "07":
-                    retsult = "START-UP AT SNIFFER/B";
+                    result = "START-UP AT SNIFFER/B";
                     break;
                 case "08":
-                    retsult = "STANDBY AT AUTO MODE";
+                    result = "STANDBY AT AUTO MODE";
                     break; 
                 case "09":
-                    retsult = "STANDBY AT ULTRA FLOW";
+                    result = "STANDBY AT ULTRA FLOW";
                     break;
                 case "10":
-                    retsult = "STANDBY AT FINE FLOW";
+                    result = "STANDBY AT FINE FLOW";
                     break;
                 case "11":
-                    retsult = "STANDBY AT GROSS FLOW";
+                    result = "STANDBY AT GROSS FLOW";
                     break;
                 case "12":
-                    retsult = "STANDBY AT SNIFFER/A";
+                    result = "STANDBY AT SNIFFER/A";
                     break;
                 case "13":
-                    retsult = "STANDBY AT SNIFFER/B";
+                    result = "STANDBY AT SNIFFER/B";
                     break;
                 case "14":
-                    retsult = "ROUGHING AT AUTO MODE";
+                    result = "ROUGHING AT AUTO MODE";
                     break;
                 case "15":
-                    retsult = "ROUGHING AT ULTRA FLOW";
+                    result = "ROUGHING AT ULTRA FLOW";
                     break;
                 case "16":
-                    retsult = "ROUGHING AT FINE FLOW";
+                    result = "ROUGHING AT FINE FLOW";
                     break;
                 case "17":
-                    retsult = "ROUGHING AT GROSS FLOW";
+                    result = "ROUGHING AT GROSS FLOW";
                     break;
                 case "18":
-                    retsult = "TESTING AT GROSS FLOW(AUTO)";
+                    result = "TESTING AT GROSS FLOW(AUTO)";
                     break;
                 case "19":
-                    retsult = "TESTING AT FINE FLOW(AUTO)";
+                    result = "TESTING AT FINE FLOW(AUTO)";
                     break;
                 case "20":
-                    retsult = "TESTING AT ULTRA FLOW(AUTO)";
+                    result = "TESTING AT ULTRA FLOW(AUTO)";
                     break;
                 case "21":
-                    retsult = "TESTING AT GROSS FLOW";
+                    result = "TESTING AT GROSS FLOW";
                     break;
                 case "22":
-                    retsult = "TESTING AT FINE FLOW";
+                    result = "TESTING AT FINE FLOW";
                     break;
                 case "23":
-                    retsult = "TESTING AT ULTRA FLOW";
+                    result = "TESTING AT ULTRA FLOW";
                     break;
                 case "24":
-                    retsult = "TESTING AT SNIFFER/A";
+                    result = "TESTING AT SNIFFER/A";
                     break;
                 case "25":
-                    retsult = "TESTING AT SNIFFER/B";
+                    result = "TESTING AT SNIFFER/B";
                     break;
                 case "26":
-                    retsult = "OVER RANGE";
+                    result = "OVER RANGE";
                     break;
                 case "27":
-                    retsult = "CLEAN UP PROCESSING";
+                    result = "CLEAN UP PROCESSING";
                     break;
                 case "28":
-                    retsult = "PUSH VENT";
+                    result = "PUSH VENT";
                     break;
                 case "29":
-                    retsult = "SENSIVITY CHECKING";
+                    result = "SENSIVITY CHECKING";
                     break;
                 case "30":
-                    retsult = "ROUGHING AT CAL.CHECK";
+                    result = "ROUGHING AT CAL.CHECK";
                     break;
                 case "31":
-                    retsult = "CAL.LEAK VALUE CHECKING";
+                    result = "CAL.LEAK VALUE CHECKING";
                     break;
                 case "32":
-                    retsult = "SETTINGS";
+                    result = "SETTINGS";
                     break;
                 case "33":
-                    retsult = "INFORMATION";
+                    result = "INFORMATION";
                     break;
                 case "34":
-                    retsult = "SYSTEM CALIBRATION CHECKING";
+                    result = "SYSTEM CALIBRATION CHECKING";
                     break;
                 case "35":
-                    retsult = "SYSTEM BACKGROUND CHECKING";
+                    result = "SYSTEM BACKGROUND CHECKING";
                     break;
                 case "36":
-                    retsult = "CAL.LEAK VALUE CHECK WATING";
+                    result = "CAL.LEAK VALUE CHECK WATING";
                     break;
                 case "85":
-                    retsult = "WATING TEST HOLD";
+                    result = "WATING TEST HOLD";
                     break;
                 case "86":
-                    retsult = "DURING ROUGHING TEST HOLD";
+                    result = "DURING ROUGHING TEST HOLD";
                     break;
                 case "87":
-                    retsult = "DURING TEST HOLD";
+                    result = "DURING TEST HOLD";
                     break;
                 default:
-                    retsult = "READY";
+                    result = "READY";
                     break;
             }
 
-            return retsult;
+            return result;
         }
 
         public static string getTestMode(string no)

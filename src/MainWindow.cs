@@ -934,7 +934,7 @@ namespace AlraNex
 
                 mCustomInputWindow.BtEnterClickEvent += new CustomInputWindow.MEventHandler(CustomInputWindow_BtEnterClickEvent);
                 //text + カンマ区切りstring to char
-                mCustomInputWindow.SetCustomText("%%%.%", mCList, galberio.CTConncetPress);
+                mCustomInputWindow.SetCustomText("%%%.%", mCList, galberio.CTConnectPress);
                 mCustomInputWindow.Closed += (s, ea) =>
                 {
                     mCustomInputWindow = null;

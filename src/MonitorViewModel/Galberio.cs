@@ -459,114 +459,114 @@ namespace AlraNex.MonitorViewModel
         }
 
         // マーカー名称1
-        private string mMakerName1 = "Marker1";
+        private string mMarkerName1 = "Marker1";
         public string MarkerName1
         {
             get
             {
-                return mMakerName1;
+                return mMarkerName1;
             }
             set
             {
-                mMakerName1 = value;
+                mMarkerName1 = value;
                 this.NotifyPropertyChanged("MarkerName1");
             }
         }
         // マーカー色1
-        private SolidColorBrush mMakerColor1 = new SolidColorBrush(Colors.PaleTurquoise);
+        private SolidColorBrush mMarkerColor1 = new SolidColorBrush(Colors.PaleTurquoise);
         public SolidColorBrush MarkerColor1
         {
             get
             {
-                return mMakerColor1;
+                return mMarkerColor1;
             }
             set
             {
-                mMakerColor1 = value;
+                mMarkerColor1 = value;
                 this.NotifyPropertyChanged("MarkerColor1");
             }
         }
         // マーカー名称2
-        private string mMakerName2 = "Marker2";
+        private string mMarkerName2 = "Marker2";
         public string MarkerName2
         {
             get
             {
-                return mMakerName2;
+                return mMarkerName2;
             }
             set
             {
-                mMakerName2 = value;
+                mMarkerName2 = value;
                 this.NotifyPropertyChanged("MarkerName2");
             }
         }
         // マーカー色2
-        private SolidColorBrush mMakerColor2 = new SolidColorBrush(Colors.Khaki);
+        private SolidColorBrush mMarkerColor2 = new SolidColorBrush(Colors.Khaki);
         public SolidColorBrush MarkerColor2
         {
             get
             {
-                return mMakerColor2;
+                return mMarkerColor2;
             }
             set
             {
-                mMakerColor2 = value;
+                mMarkerColor2 = value;
                 this.NotifyPropertyChanged("MarkerColor2");
             }
         }
         // マーカー名称3
-        private string mMakerName3 = "Marker3";
+        private string mMarkerName3 = "Marker3";
         public string MarkerName3
         {
             get
             {
-                return mMakerName3;
+                return mMarkerName3;
             }
             set
             {
-                mMakerName3 = value;
+                mMarkerName3 = value;
                 this.NotifyPropertyChanged("MarkerName3");
             }
         }
         // マーカー色3
-        private SolidColorBrush mMakerColor3 = new SolidColorBrush(Colors.LightGreen);
+        private SolidColorBrush mMarkerColor3 = new SolidColorBrush(Colors.LightGreen);
         public SolidColorBrush MarkerColor3
         {
             get
             {
-                return mMakerColor3;
+                return mMarkerColor3;
             }
             set
             {
-                mMakerColor3 = value;
+                mMarkerColor3 = value;
                 this.NotifyPropertyChanged("MarkerColor3");
             }
         }
         // マーカー名称4
-        private string mMakerName4 = "Marker4";
+        private string mMarkerName4 = "Marker4";
         public string MarkerName4
         {
             get
             {
-                return mMakerName4;
+                return mMarkerName4;
             }
             set
             {
-                mMakerName4 = value;
+                mMarkerName4 = value;
                 this.NotifyPropertyChanged("MarkerName4");
             }
         }
         // マーカー色4
-        private SolidColorBrush mMakerColor4 = new SolidColorBrush(Colors.Plum);
+        private SolidColorBrush mMarkerColor4 = new SolidColorBrush(Colors.Plum);
         public SolidColorBrush MarkerColor4
         {
             get
             {
-                return mMakerColor4;
+                return mMarkerColor4;
             }
             set
             {
-                mMakerColor4 = value;
+                mMarkerColor4 = value;
                 this.NotifyPropertyChanged("MarkerColor4");
             }
         }
@@ -1812,21 +1812,21 @@ namespace AlraNex.MonitorViewModel
                 this.NotifyPropertyChanged("CTRTTime");
             }
         }
-        private bool mIsCTConectPress = true;
-        public bool IsCTConectPress
+        private bool mIsCTConnectPress = true;
+        public bool IsCTConnectPress
         {
             get
             {
-                return mIsCTConectPress;
+                return mIsCTConnectPress;
             }
             set
             {
-                mIsCTConectPress = value;
-                this.NotifyPropertyChanged("IsCTConectPress");
+                mIsCTConnectPress = value;
+                this.NotifyPropertyChanged("IsCTConnectPress");
             }
         }
         private string mCTConnectPress = "";
-        public string CTConncetPress
+        public string CTConnectPress
         {
             get
             {
@@ -1835,7 +1835,7 @@ namespace AlraNex.MonitorViewModel
             set
             {
                 mCTConnectPress = value;
-                this.NotifyPropertyChanged("CTConncetPress");
+                this.NotifyPropertyChanged("CTConnectPress");
             }
         }
         private bool mIsCTBGTBellowSP2;
@@ -2302,16 +2302,16 @@ namespace AlraNex.MonitorViewModel
         }
 
         // ノーマルチェック
-        private bool mCALCheck;
+        private bool mCALNotCheck;
         public bool CALNotCheck
         {
             get
             {
-                return mCALCheck;
+                return mCALNotCheck;
             }
             set
             {
-                mCALCheck = value;
+                mCALNotCheck = value;
                 this.NotifyPropertyChanged("CALNotCheck");
             }
         }

@@ -1287,13 +1287,13 @@ namespace AlraNex
 						{
 							break;
 						}
-						galberio.CTConncetPress = commData.receiveData;
+						galberio.CTConnectPress = commData.receiveData;
 						ret = true;
 						isSettingComp = true;
 
 						Dispatcher.Invoke(new Action(() =>
 						{
-							settingMenuControl.btCycleTestConnectPress.Content = galberio.CTConncetPress + "Pa";
+							settingMenuControl.btCycleTestConnectPress.Content = galberio.CTConnectPress + "Pa";
 						}));
 						break;
 
