@@ -19,7 +19,7 @@ namespace Chart
             mChartParam = chartParam;
         }
 
-        private void drawBoder()
+        private void drawBorder()
         {
             Polygon area = new Polygon();
             area.Fill = new SolidColorBrush(Colors.Transparent);
@@ -51,7 +51,7 @@ namespace Chart
 
         public void drawChartArea()
         {
-            drawBoder();
+            drawBorder();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Chart
             {
                 switch (axisPosition)
                 {
-                    case 0:
+                    case TOP:
                         for (int j = 0; j < mChartParam.HorizontalAxisScaleNum + 1; j++)
                         {
                             //折線を作成する
@@ -73,7 +73,7 @@ namespace Chart
                             }
                         }
                         break;
-                    case 1:
+                    case BOTTOM:
                         for (int j = 0; j < mChartParam.HorizontalAxisScaleNum + 1; j++)
                         {
                             //折線を作成する
@@ -104,7 +104,7 @@ namespace Chart
                             }
                         }
                         break;
-                    case 2:
+                    case LEFT:
                         for (int j = 0; j < mChartParam.VerticalAxisScaleNum + 1; j++)
                         {
                             //折線を作成する
@@ -143,7 +143,7 @@ namespace Chart
                             }
                         }
                         break;
-                    case 3:
+                    case RIGHT:
                         for (int j = 0; j < mChartParam.VerticalAxisScaleNum + 1; j++)
                         {
                             //折線を作成する
@@ -199,9 +199,9 @@ namespace Chart
             double posy;
             switch (axisPosition)
             {
-                case 0:
+                case TOP:
                     break;
-                case 1:
+                case BOTTOM:
 
                     if (mChartParam.HorizontalAxisTitleShow)
                     {
@@ -213,7 +213,7 @@ namespace Chart
                         mCanvas.Children.Add(tb);
                     }
                     break;
-                case 2:
+                case LEFT:
                     if (mChartParam.VerticalAxisTitleShow)
                     {
                         tb.Text = mChartParam.VerticalAxisTitle;
@@ -225,7 +225,7 @@ namespace Chart
                         mCanvas.Children.Add(tb);
                     }
                     break;
-                case 3:
+                case RIGHT:
                     break;
                 default:
                     break;
@@ -239,9 +239,9 @@ namespace Chart
             double posy;
             switch (axisPosition)
             {
-                case 0:
+                case TOP:
                     break;
-                case 1:
+                case BOTTOM:
                     if (mChartParam.HorizontalAxisTextShow)
                     {
                         for (int j = 0; j < mChartParam.HorizontalAxisScaleNum + 2; j++)
@@ -253,15 +253,15 @@ namespace Chart
                             tb.FontSize = mChartParam.FontSize;
 
                             scale_width = mChartParam.ChartAreaWidthSize / (mChartParam.HorizontalAxisScaleNum + 1);
-                            double str = (mChartParam.HorizontalShowRangeMax - mChartParam.HorizontalShowRangeMin) / (mChartParam.HorizontalAxisScaleNum + 1) * j + mChartParam.HorizontalShowRangeMin;
+                            double scaleValue = (mChartParam.HorizontalShowRangeMax - mChartParam.HorizontalShowRangeMin) / (mChartParam.HorizontalAxisScaleNum + 1) * j + mChartParam.HorizontalShowRangeMin;
 
                             if (mChartParam.UseTimeScale)
                             {
-                                tb.Text = dateFormat(str);
+                                tb.Text = dateFormat(scaleValue);
                             }
                             else
                             {
-                                tb.Text = str.ToString();
+                                tb.Text = scaleValue.ToString();
                             }
 
                             if (System.Environment.Is64BitProcess == true)
@@ -284,10 +284,10 @@ namespace Chart
                         }
                     }
                     break;
-                case 2:
+                case LEFT:
                     switch (mChartParam.SeriesScaleType)
                     {
-                        case 0:
+                        case Marker.TYPE_LOG:
                             scale_width = mChartParam.ChartAreaHeightSize / (mChartParam.VerticalAxisScaleNum + 1);
                             for (int j = 0; j < mChartParam.VerticalAxisScaleNum + 2; j++)
                             {
@@ -301,14 +301,14 @@ namespace Chart
                                 {
                                     mChartParam.VerticalShowRangeMin = 1;
                                 }
-                                double str = System.Math.Round((System.Math.Log10(mChartParam.VerticalShowRangeMax) - System.Math.Log10(mChartParam.VerticalShowRangeMin)) / (mChartParam.VerticalAxisScaleNum + 1) * ((mChartParam.VerticalAxisScaleNum + 1) - j)) + System.Math.Log10(mChartParam.VerticalShowRangeMin);
-                                if (str == 0)
+                                double exponent = System.Math.Round((System.Math.Log10(mChartParam.VerticalShowRangeMax) - System.Math.Log10(mChartParam.VerticalShowRangeMin)) / (mChartParam.VerticalAxisScaleNum + 1) * ((mChartParam.VerticalAxisScaleNum + 1) - j)) + System.Math.Log10(mChartParam.VerticalShowRangeMin);
+                                if (exponent == 0)
                                 {
-                                    tb.Text = string.Format("1.0x10+0");
+                                    tb.Text = "1.0x10+0";
                                 }
                                 else
                                 {
-                                    tb.Text = string.Format("1.0x10{0}", str.ToString("+#; -#"));
+                                    tb.Text = string.Format("1.0x10{0}", exponent.ToString("+#; -#"));
                                 }
                                 if (System.Environment.Is64BitProcess == true)
                                 {
@@ -316,7 +316,7 @@ namespace Chart
                                 }
                                 else
                                 {
-                                    posx = mChartParam.ChartAreaLeftPosition - ChartUtil.MeasureTextWidth(tb) - mChartParam.FontSize; ;
+                                    posx = mChartParam.ChartAreaLeftPosition - ChartUtil.MeasureTextWidth(tb) - mChartParam.FontSize;
                                 }
 
                                 posy = mChartParam.ChartAreaTopPosition + scale_width * j - mChartParam.FontSize * 4 / 5;
@@ -329,7 +329,7 @@ namespace Chart
                                 mCanvas.Children.Add(tb);
                             }
                             break;
-                        case 1:
+                        case Marker.TYPE_LINEAR:
                             string[] str_split = String.Format("{0:0.0E+00}", mChartParam.VerticalShowRangeMax).Split('E');
                             if (str_split.Length > 1)
                             {
@@ -375,7 +375,7 @@ namespace Chart
                             break;
                     }
                     break;
-                case 3:
+                case RIGHT:
                     break;
                 default:
                     break;
@@ -403,25 +403,25 @@ namespace Chart
 
             switch (axisPosition)
             {
-                case 0:
+                case TOP:
                     myLine.X1 = mChartParam.ChartAreaLeftPosition;
                     myLine.X2 = mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize;
                     myLine.Y1 = mChartParam.ChartAreaTopPosition;
                     myLine.Y2 = mChartParam.ChartAreaTopPosition;
                     break;
-                case 1:
+                case BOTTOM:
                     myLine.X1 = mChartParam.ChartAreaLeftPosition;
                     myLine.X2 = mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize;
                     myLine.Y1 = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize;
                     myLine.Y2 = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize;
                     break;
-                case 2:
+                case LEFT:
                     myLine.X1 = mChartParam.ChartAreaLeftPosition;
                     myLine.X2 = mChartParam.ChartAreaLeftPosition;
                     myLine.Y1 = mChartParam.ChartAreaTopPosition;
                     myLine.Y2 = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize;
                     break;
-                case 3:
+                case RIGHT:
                     myLine.X1 = mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize;
                     myLine.X2 = mChartParam.ChartAreaLeftPosition + mChartParam.ChartAreaWidthSize;
                     myLine.Y1 = mChartParam.ChartAreaTopPosition;

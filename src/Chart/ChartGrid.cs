@@ -49,7 +49,7 @@ namespace Chart
             {
                 switch (gridDir)
                 {
-                    case 0:
+                    case HORIZONTAL:
                         for (int j = 1; j <= mChartParam.HorizontalAxisScaleNum; j++)
                         {
                             //折線を作成する
@@ -77,7 +77,7 @@ namespace Chart
                             mCanvas.Children.Add(myLine);
                         }
                         break;
-                    case 1:
+                    case VERTICAL:
                         for (int j = 1; j <= mChartParam.VerticalAxisScaleNum; j++)
                         {
                             //折線を作成する

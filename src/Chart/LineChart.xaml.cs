@@ -42,13 +42,13 @@ namespace Chart
             chartAreaCanvas.Background = new SolidColorBrush(Colors.Transparent);
 
             chartArea = new ChartArea(chartAreaCanvas, mChartParam);
-            horizontalGrid = new ChartGrid(chartAreaCanvas, mChartParam, 0);
-            verticalGrid = new ChartGrid(chartAreaCanvas, mChartParam, 1);
+            horizontalGrid = new ChartGrid(chartAreaCanvas, mChartParam, ChartGrid.HORIZONTAL);
+            verticalGrid = new ChartGrid(chartAreaCanvas, mChartParam, ChartGrid.VERTICAL);
 
-            horizontalAxisTop = new ChartAxis(chartAreaCanvas, mChartParam, 0);
-            horizontalAxisBottom = new ChartAxis(chartAreaCanvas, mChartParam, 1);
-            verticalAxis1 = new ChartAxis(chartAreaCanvas, mChartParam, 2);
-            verticalAxis2 = new ChartAxis(chartAreaCanvas, mChartParam, 3);
+            horizontalAxisTop = new ChartAxis(chartAreaCanvas, mChartParam, ChartAxis.TOP);
+            horizontalAxisBottom = new ChartAxis(chartAreaCanvas, mChartParam, ChartAxis.BOTTOM);
+            verticalAxis1 = new ChartAxis(chartAreaCanvas, mChartParam, ChartAxis.LEFT);
+            verticalAxis2 = new ChartAxis(chartAreaCanvas, mChartParam, ChartAxis.RIGHT);
 
             mSeries = new Series(chartAreaCanvas,mChartParam);
             mSetpoint = new Setpoint(chartAreaCanvas,mChartParam);
@@ -194,7 +194,7 @@ namespace Chart
                 mChartParam.VerticalShowRangeMin = min;
                 mChartParam.VerticalShowRangeMax = max;
 
-                if (mChartParam.SeriesScaleType == 0)  //log타입일 경우 log축 자동계산
+                if (mChartParam.SeriesScaleType == Marker.TYPE_LOG)  //log타입일 경우 log축 자동계산
                 {
                     mChartParam.VerticalAxisScaleNum = getLogScaleNum(min, max);
                 }
@@ -274,7 +274,7 @@ namespace Chart
 
         public void SetSetpoint1Value(double value)
         {
-            if (mChartParam.SeriesScaleType == 0 && value == 0)
+            if (mChartParam.SeriesScaleType == Marker.TYPE_LOG && value == 0)
             {
                 mChartParam.Setpoint1Value = 1;
             }
@@ -283,7 +283,7 @@ namespace Chart
         }
         public void SetSetpoint2Value(double value)
         {
-            if (mChartParam.SeriesScaleType == 0 && value == 0)
+            if (mChartParam.SeriesScaleType == Marker.TYPE_LOG && value == 0)
             {
                 mChartParam.Setpoint2Value = 1;
             }
@@ -292,7 +292,7 @@ namespace Chart
         }
         public void SetSetpoint3Value(double value)
         {
-            if(mChartParam.SeriesScaleType == 0 && value == 0)
+            if(mChartParam.SeriesScaleType == Marker.TYPE_LOG && value == 0)
             {
                 mChartParam.Setpoint3Value = 1;
             }
@@ -553,7 +553,7 @@ namespace Chart
                 {
                     if (isEnableShift && mChartParam.HorizontalRangeMax > mChartParam.HorizontalShowRangeMax)
                     {
-                        int margin = (int)((mChartParam.HorizontalShowRangeMax - mChartParam.HorizontalShowRangeMin) * 1.0 / 4.0);
+                        int margin = (int)((mChartParam.HorizontalShowRangeMax - mChartParam.HorizontalShowRangeMin) / 4.0);
                         mChartParam.HorizontalShowRangeMax = mChartParam.HorizontalShowRangeMax + margin;
                         mChartParam.HorizontalShowRangeMin = mChartParam.HorizontalShowRangeMin + margin;
                     }

@@ -53,7 +53,7 @@ namespace Chart
             return mIsControlling;
         }
 
-        public void setScrollBarThumSize(double startTime, double endTime)
+        public void setScrollBarThumbSize(double startTime, double endTime)
         {
             mStartTime = startTime;
             mEndTime = endTime;

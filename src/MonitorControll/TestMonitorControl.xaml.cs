@@ -213,7 +213,7 @@ namespace AlraNex.MonitorControll
 
             if(seriesData.Count > 1)
             {
-                chartScrollBar.setScrollBarThumSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
+                chartScrollBar.setScrollBarThumbSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
             }
         }
 
@@ -226,7 +226,7 @@ namespace AlraNex.MonitorControll
 
             if(seriesData.Count > 1)
             {
-                chartScrollBar.setScrollBarThumSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
+                chartScrollBar.setScrollBarThumbSize(seriesData[0].time, seriesData[seriesData.Count - 1].time);
             }
         }
 
