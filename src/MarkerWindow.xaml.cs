@@ -18,7 +18,7 @@ namespace AlraNex
 
         #region delegate
         public delegate void MEventHandler(object sender, MEventArgs e);
-        public event MEventHandler BtMakerEnterClickEvent;
+        public event MEventHandler BtMarkerEnterClickEvent;
         #endregion
 
         #region event
@@ -29,7 +29,7 @@ namespace AlraNex
 
         protected virtual void OnBtEnterClick(MEventArgs e)
         {
-            MEventHandler handler = BtMakerEnterClickEvent;
+            MEventHandler handler = BtMarkerEnterClickEvent;
             if (handler != null)
                 handler(this, e);
         }

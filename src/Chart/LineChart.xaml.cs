@@ -24,8 +24,8 @@ namespace Chart
         private Setpoint mSetpoint;
         private SubText mSubText;
 
-        private Marker mMaker1, mMaker2, mMaker3, mMaker4;
-        private Point MakerPoint, Maker1Point, Maker2Point, Maker3Point, Maker4Point;
+        private Marker mMarker1, mMarker2, mMarker3, mMarker4;
+        private Point MarkerPoint, Marker1Point, Marker2Point, Marker3Point, Marker4Point;
 
 
         public LineChart()
@@ -56,10 +56,10 @@ namespace Chart
             mMouseCursor = new MouseCursor(chartAssistCanvas, mChartParam);
             mSubText = new SubText(chartAssistCanvas, mChartParam);
 
-            mMaker1 = new Marker(chartAreaCanvas, mChartParam);
-            mMaker2 = new Marker(chartAreaCanvas, mChartParam);
-            mMaker3 = new Marker(chartAreaCanvas, mChartParam);
-            mMaker4 = new Marker(chartAreaCanvas, mChartParam);
+            mMarker1 = new Marker(chartAreaCanvas, mChartParam);
+            mMarker2 = new Marker(chartAreaCanvas, mChartParam);
+            mMarker3 = new Marker(chartAreaCanvas, mChartParam);
+            mMarker4 = new Marker(chartAreaCanvas, mChartParam);
         }
 
         public void ChartAreaAdjust()
@@ -98,10 +98,10 @@ namespace Chart
 
                 mSetpoint.draw();
 
-                mMaker1.Draw();
-                mMaker2.Draw();
-                mMaker3.Draw();
-                mMaker4.Draw();
+                mMarker1.Draw();
+                mMarker2.Draw();
+                mMarker3.Draw();
+                mMarker4.Draw();
 
                 horizontalGrid.drawGrid();
                 verticalGrid.drawGrid();
@@ -663,19 +663,19 @@ namespace Chart
             {
                 if (mChartParam.IsMarker1Add)
                 {
-                    mMaker1.AddData(mData);
+                    mMarker1.AddData(mData);
                 }
                 if (mChartParam.IsMarker2Add)
                 {
-                    mMaker2.AddData(mData);
+                    mMarker2.AddData(mData);
                 }
                 if (mChartParam.IsMarker3Add)
                 {
-                    mMaker3.AddData(mData);
+                    mMarker3.AddData(mData);
                 }
                 if (mChartParam.IsMarker4Add)
                 {
-                    mMaker4.AddData(mData);
+                    mMarker4.AddData(mData);
                 }
             }
         }
@@ -685,16 +685,16 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    mMaker1.AddData(mData);
+                    mMarker1.AddData(mData);
                     break;
                 case 2:
-                    mMaker2.AddData(mData);
+                    mMarker2.AddData(mData);
                     break;
                 case 3:
-                    mMaker3.AddData(mData);
+                    mMarker3.AddData(mData);
                     break;
                 case 4:
-                    mMaker4.AddData(mData);
+                    mMarker4.AddData(mData);
                     break;
                 default:
                     break;
@@ -707,16 +707,16 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    mMaker1.AddMarkerName(markerName, System.Windows.Media.Brushes.PaleTurquoise);
+                    mMarker1.AddMarkerName(markerName, System.Windows.Media.Brushes.PaleTurquoise);
                     break;
                 case 2:
-                    mMaker2.AddMarkerName(markerName,System.Windows.Media.Brushes.Khaki);
+                    mMarker2.AddMarkerName(markerName,System.Windows.Media.Brushes.Khaki);
                     break;
                 case 3:
-                    mMaker3.AddMarkerName(markerName,System.Windows.Media.Brushes.LightGreen);
+                    mMarker3.AddMarkerName(markerName,System.Windows.Media.Brushes.LightGreen);
                     break;
                 case 4:
-                    mMaker4.AddMarkerName(markerName,System.Windows.Media.Brushes.Plum);
+                    mMarker4.AddMarkerName(markerName,System.Windows.Media.Brushes.Plum);
                     break;
                 default:
                     break;
@@ -728,24 +728,24 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    return mMaker1.GetData();
+                    return mMarker1.GetData();
                 case 2:
-                    return mMaker2.GetData();
+                    return mMarker2.GetData();
                 case 3:
-                    return mMaker3.GetData();
+                    return mMarker3.GetData();
                 case 4:
-                    return mMaker4.GetData();
+                    return mMarker4.GetData();
                 default:
                     return null;
             }
         }
 
-        public void SetShowMaker(bool maker1Show, bool maker2Show, bool maker3Show, bool maker4Show)
+        public void SetShowMarker(bool maker1Show, bool maker2Show, bool maker3Show, bool maker4Show)
         {
-            mMaker1.setShow(maker1Show);
-            mMaker2.setShow(maker2Show);
-            mMaker3.setShow(maker3Show);
-            mMaker4.setShow(maker4Show);
+            mMarker1.setShow(maker1Show);
+            mMarker2.setShow(maker2Show);
+            mMarker3.setShow(maker3Show);
+            mMarker4.setShow(maker4Show);
         }
 
         public void SetAddMarkerFlag(int no, bool flag)
@@ -791,19 +791,19 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    mMaker1.RemoveData(mMaker1.getMarkerData().Count - 1);
+                    mMarker1.RemoveData(mMarker1.getMarkerData().Count - 1);
                     mChartParam.IsMarker1Add = false;
                     break;
                 case 2:
-                    mMaker2.RemoveData(mMaker2.getMarkerData().Count - 1);
+                    mMarker2.RemoveData(mMarker2.getMarkerData().Count - 1);
                     mChartParam.IsMarker2Add = false;
                     break;
                 case 3:
-                    mMaker3.RemoveData(mMaker3.getMarkerData().Count - 1);
+                    mMarker3.RemoveData(mMarker3.getMarkerData().Count - 1);
                     mChartParam.IsMarker3Add = false;
                     break;
                 case 4:
-                    mMaker4.RemoveData(mMaker4.getMarkerData().Count - 1);
+                    mMarker4.RemoveData(mMarker4.getMarkerData().Count - 1);
                     mChartParam.IsMarker4Add = false;
                     break;
                 default:
@@ -813,10 +813,10 @@ namespace Chart
 
         public void ClearMarker()
         {
-            mMaker1.ClearData();
-            mMaker2.ClearData();
-            mMaker3.ClearData();
-            mMaker4.ClearData();
+            mMarker1.ClearData();
+            mMarker2.ClearData();
+            mMarker3.ClearData();
+            mMarker4.ClearData();
 
             mChartParam.IsMarker1Add = false;
             mChartParam.IsMarker2Add = false;
@@ -866,16 +866,16 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    mMaker1.setColor(color);
+                    mMarker1.setColor(color);
                     break;
                 case 2:
-                    mMaker2.setColor(color);
+                    mMarker2.setColor(color);
                     break;
                 case 3:
-                    mMaker3.setColor(color);
+                    mMarker3.setColor(color);
                     break;
                 case 4:
-                    mMaker4.setColor(color);
+                    mMarker4.setColor(color);
                     break;
                 default:
                     break;
@@ -888,16 +888,16 @@ namespace Chart
             switch (no)
             {
                 case 1:
-                    markerList = mMaker1.getMarkerData();
+                    markerList = mMarker1.getMarkerData();
                     break;
                 case 2:
-                    markerList = mMaker2.getMarkerData();
+                    markerList = mMarker2.getMarkerData();
                     break;
                 case 3:
-                    markerList = mMaker3.getMarkerData();
+                    markerList = mMarker3.getMarkerData();
                     break;
                 case 4:
-                    markerList = mMaker4.getMarkerData();
+                    markerList = mMarker4.getMarkerData();
                     break;
             }
             return markerList;
@@ -921,7 +921,7 @@ namespace Chart
 
             chartAssistCanvas.Focus();
 
-            MakerPoint = mousePosition;
+            MarkerPoint = mousePosition;
 
             onMouseDown?.Invoke(mousePosition);
         }
@@ -992,8 +992,8 @@ namespace Chart
 
         private void Canvas_KeyDown(object sender, KeyEventArgs e)
         {
-            Point point = onKeyDown?.Invoke(e.Key, MakerPoint) ?? MakerPoint;
-            MakerPoint = point;
+            Point point = onKeyDown?.Invoke(e.Key, MarkerPoint) ?? MarkerPoint;
+            MarkerPoint = point;
             e.Handled = true;
         }
         

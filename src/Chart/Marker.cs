@@ -15,7 +15,7 @@ namespace Chart
         public const int TYPE_TIME = 2;
         Canvas mCanvas;
         ChartParam mChartParam;
-        List<SeriesData> mMakerList;
+        List<SeriesData> mMarkerList;
 
         bool IsShow = false;
 
@@ -27,7 +27,7 @@ namespace Chart
         {
             mCanvas = canvas;
             mChartParam = param;
-            mMakerList = new List<SeriesData>();
+            mMarkerList = new List<SeriesData>();
         }
 
         public Marker(Canvas canvas, ChartParam param, SolidColorBrush color)
@@ -35,12 +35,12 @@ namespace Chart
             mCanvas = canvas;
             mChartParam = param;
             mColor = color;
-            mMakerList = new List<SeriesData>();
+            mMarkerList = new List<SeriesData>();
         }
 
         public List<SeriesData> getMarkerData()
         {
-            return mMakerList;
+            return mMarkerList;
         }
 
         public void setShow(bool show)
@@ -55,11 +55,11 @@ namespace Chart
 
         int getStartNum(double startTime)
         {
-            if (mMakerList != null)
+            if (mMarkerList != null)
             {
-                for (int i = 0; i < mMakerList.Count; i++)
+                for (int i = 0; i < mMarkerList.Count; i++)
                 {
-                    if (startTime <= mMakerList[i].time && mChartParam.HorizontalShowRangeMin <= mMakerList[i].time)
+                    if (startTime <= mMarkerList[i].time && mChartParam.HorizontalShowRangeMin <= mMarkerList[i].time)
                     {
                         return i;
                     }
@@ -69,28 +69,28 @@ namespace Chart
         }
         int getEndNum(double endTime)
         {
-            if (mMakerList != null && mMakerList.Count > 0)
+            if (mMarkerList != null && mMarkerList.Count > 0)
             {
-                if (mMakerList[mMakerList.Count - 1].time > endTime)
+                if (mMarkerList[mMarkerList.Count - 1].time > endTime)
                 {
-                    for (int i = mMakerList.Count - 1; i >= 0; i--)
+                    for (int i = mMarkerList.Count - 1; i >= 0; i--)
                     {
-                        if (mMakerList[i].time < endTime && mMakerList[i].time <= mChartParam.HorizontalShowRangeMax)
+                        if (mMarkerList[i].time < endTime && mMarkerList[i].time <= mChartParam.HorizontalShowRangeMax)
                         {
                             return i + 1;
                         }
                     }
                     return 0;
                 }
-                return mMakerList.Count;
+                return mMarkerList.Count;
             }
             return -1;
         }
 
         public void AddData(SeriesData data)
         {
-            mMakerList.Clear();
-            mMakerList.Add(data);
+            mMarkerList.Clear();
+            mMarkerList.Add(data);
         }
 
         public void AddMarkerName(String mName, Brush color)
@@ -101,25 +101,25 @@ namespace Chart
 
         public SeriesData GetData()
         {
-            if (mMakerList.Count > 0)
+            if (mMarkerList.Count > 0)
             {
-                return mMakerList[0];
+                return mMarkerList[0];
             }
             return null;
         }
 
         public void RemoveData(int no)
         {
-            if (mMakerList.Count > 0)
+            if (mMarkerList.Count > 0)
             {
-                mMakerList.RemoveAt(no);
+                mMarkerList.RemoveAt(no);
             }
 
         }
 
         public void ClearData()
         {
-            mMakerList.Clear();
+            mMarkerList.Clear();
         }
 
         private double getPointX(double value)
@@ -185,8 +185,8 @@ namespace Chart
                             Line dashedLine = new Line();
                             dashedLine.StrokeThickness = 2;
                             dashedLine.Stroke = mColor;
-                            dashedLine.X1 = getPointX(mMakerList[i].time);
-                            dashedLine.X2 = getPointX(mMakerList[i].time);
+                            dashedLine.X1 = getPointX(mMarkerList[i].time);
+                            dashedLine.X2 = getPointX(mMarkerList[i].time);
                             dashedLine.Y1 = mChartParam.ChartAreaTopPosition;
                             dashedLine.Y2 = mChartParam.ChartAreaTopPosition + mChartParam.ChartAreaHeightSize;
 
@@ -194,8 +194,8 @@ namespace Chart
                             // 頂点マーク
                             PointCollection myPointCollection = new PointCollection();
 
-                            double x = getPointX(mMakerList[i].time);
-                            double y = getPointY(mMakerList[i].value, mChartParam.VerticalShowRangeMin, mChartParam.VerticalShowRangeMax);
+                            double x = getPointX(mMarkerList[i].time);
+                            double y = getPointY(mMarkerList[i].value, mChartParam.VerticalShowRangeMin, mChartParam.VerticalShowRangeMax);
 
                             myPointCollection.Add(new Point(x, y));
                             myPointCollection.Add(new Point(x - 5, y - 10));

@@ -96,8 +96,8 @@ namespace AlraNex
                                             tpSeriesData.Add(new SeriesData(int.Parse(values[1]), double.Parse(values[3])));
                                             if (values.Length > 8)
                                             {
-                                                SeriesData lRateMakerData = null;
-                                                SeriesData tpMakerData = null;
+                                                SeriesData lRateMarkerData = null;
+                                                SeriesData tpMarkerData = null;
 
                                                 switch (values[6])
                                                 {
@@ -111,8 +111,8 @@ namespace AlraNex
                                                         galberio.MarkerComment1 = values[8];
 
 
-                                                        lRateMakerData = new SeriesData(double.Parse(galberio.MarkerTime1), double.Parse(galberio.MarkerLRate1));
-                                                        tpMakerData = new SeriesData(double.Parse(galberio.MarkerTime1), double.Parse(galberio.MarkerTP1));
+                                                        lRateMarkerData = new SeriesData(double.Parse(galberio.MarkerTime1), double.Parse(galberio.MarkerLRate1));
+                                                        tpMarkerData = new SeriesData(double.Parse(galberio.MarkerTime1), double.Parse(galberio.MarkerTP1));
                                                         SetMarkerAddFlag(1);
 
                                                         break;
@@ -124,8 +124,8 @@ namespace AlraNex
                                                         galberio.MarkerTMPTEMP2 = values[5];
                                                         galberio.MarkerName2 = values[7];
                                                         galberio.MarkerComment2 = values[8];
-                                                        lRateMakerData = new SeriesData(double.Parse(galberio.MarkerTime2), double.Parse(galberio.MarkerLRate2));
-                                                        tpMakerData = new SeriesData(double.Parse(galberio.MarkerTime2), double.Parse(galberio.MarkerTP2));
+                                                        lRateMarkerData = new SeriesData(double.Parse(galberio.MarkerTime2), double.Parse(galberio.MarkerLRate2));
+                                                        tpMarkerData = new SeriesData(double.Parse(galberio.MarkerTime2), double.Parse(galberio.MarkerTP2));
                                                         SetMarkerAddFlag(2);
                                                         break;
                                                     case "3":
@@ -136,8 +136,8 @@ namespace AlraNex
                                                         galberio.MarkerTMPTEMP3 = values[5];
                                                         galberio.MarkerName3 = values[7];
                                                         galberio.MarkerComment3 = values[8];
-                                                        lRateMakerData = new SeriesData(double.Parse(galberio.MarkerTime3), double.Parse(galberio.MarkerLRate3));
-                                                        tpMakerData = new SeriesData(double.Parse(galberio.MarkerTime3), double.Parse(galberio.MarkerTP3));
+                                                        lRateMarkerData = new SeriesData(double.Parse(galberio.MarkerTime3), double.Parse(galberio.MarkerLRate3));
+                                                        tpMarkerData = new SeriesData(double.Parse(galberio.MarkerTime3), double.Parse(galberio.MarkerTP3));
                                                         SetMarkerAddFlag(3);
                                                         break;
                                                     case "4":
@@ -148,16 +148,16 @@ namespace AlraNex
                                                         galberio.MarkerTMPTEMP4 = values[5];
                                                         galberio.MarkerName4 = values[7];
                                                         galberio.MarkerComment4 = values[8];
-                                                        lRateMakerData = new SeriesData(double.Parse(galberio.MarkerTime4), double.Parse(galberio.MarkerLRate4));
-                                                        tpMakerData = new SeriesData(double.Parse(galberio.MarkerTime4), double.Parse(galberio.MarkerTP4));
+                                                        lRateMarkerData = new SeriesData(double.Parse(galberio.MarkerTime4), double.Parse(galberio.MarkerLRate4));
+                                                        tpMarkerData = new SeriesData(double.Parse(galberio.MarkerTime4), double.Parse(galberio.MarkerTP4));
                                                         SetMarkerAddFlag(4);
                                                         break;
                                                 }
 
-                                                if (lRateMakerData != null && tpMakerData != null)
+                                                if (lRateMarkerData != null && tpMarkerData != null)
                                                 {
-                                                    testMonitorControl.leakRateChart.AddMarker(lRateMakerData);
-                                                    testMonitorControl.testPortPressChart.AddMarker(tpMakerData);
+                                                    testMonitorControl.leakRateChart.AddMarker(lRateMarkerData);
+                                                    testMonitorControl.testPortPressChart.AddMarker(tpMarkerData);
                                                     SetMarkerAddFlag(0);
 
                                                 }
@@ -285,7 +285,7 @@ namespace AlraNex
                 else
                 {
                     testMonitorControl.SetLRateChartSetpointShowFlag(galberio.EnableST1, galberio.EnableST2, galberio.EnableST3);
-                    testMonitorControl.SetMakerShowFlag(
+                    testMonitorControl.SetMarkerShowFlag(
                      galberio.MarkerShow1,
                      galberio.MarkerShow2,
                      galberio.MarkerShow3,
@@ -518,7 +518,7 @@ namespace AlraNex
                                 mFileManager.Write(galberio.LogFolderPath, galberio.LogFileName, mLogDataBuff.Dequeue(), true);
                             }
                         }
-                        WriteLogMakers();
+                        WriteLogMarkers();
                         //テスト停止の時はプロダクトNoをインクリメント
                         if (galberio.IsLogFileCustom == false)
                         {

@@ -272,10 +272,10 @@ namespace AlraNex.MonitorControll
             leakRateChart.SetSetpoint3Value(value);
         }
 
-        public void SetMakerShowFlag(Boolean marker1, Boolean marker2, Boolean marker3, Boolean marker4)
+        public void SetMarkerShowFlag(Boolean marker1, Boolean marker2, Boolean marker3, Boolean marker4)
         {
-            leakRateChart.SetShowMaker(marker1, marker2, marker3, marker4);
-            testPortPressChart.SetShowMaker(marker1, marker2, marker3, marker4);
+            leakRateChart.SetShowMarker(marker1, marker2, marker3, marker4);
+            testPortPressChart.SetShowMarker(marker1, marker2, marker3, marker4);
         }
 
         public void SetMarkerAddFlag(int no, Boolean flag)
@@ -555,195 +555,195 @@ namespace AlraNex.MonitorControll
 
         }
 
-        public static readonly RoutedEvent btMaker1AddClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker1AddClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker1AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker1AddClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker1AddClick
+        public event RoutedEventHandler BtMarker1AddClick
         {
-            add { this.AddHandler(btMaker1AddClickEvent, value); }
-            remove { this.RemoveHandler(btMaker1AddClickEvent, value); }
+            add { this.AddHandler(btMarker1AddClickEvent, value); }
+            remove { this.RemoveHandler(btMarker1AddClickEvent, value); }
         }
 
-        private void btMaker1Add_Click(object sender, RoutedEventArgs e)
+        private void btMarker1Add_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1AddClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker1AddClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker1RemoveClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker1RemoveClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker1RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker1RemoveClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker1RemoveClick
+        public event RoutedEventHandler BtMarker1RemoveClick
         {
-            add { this.AddHandler(btMaker1RemoveClickEvent, value); }
-            remove { this.RemoveHandler(btMaker1RemoveClickEvent, value); }
+            add { this.AddHandler(btMarker1RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMarker1RemoveClickEvent, value); }
         }
 
         private void btMarker1Remove_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1RemoveClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker1RemoveClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker1ListClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker1ListClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker1ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker1ListClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker1ListClick
+        public event RoutedEventHandler BtMarker1ListClick
         {
-            add { this.AddHandler(btMaker1ListClickEvent, value); }
-            remove { this.RemoveHandler(btMaker1ListClickEvent, value); }
+            add { this.AddHandler(btMarker1ListClickEvent, value); }
+            remove { this.RemoveHandler(btMarker1ListClickEvent, value); }
         }
 
         private void btMarker1List_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker1ListClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker1ListClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker2AddClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker2AddClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker2AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker2AddClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker2AddClick
+        public event RoutedEventHandler BtMarker2AddClick
         {
-            add { this.AddHandler(btMaker2AddClickEvent, value); }
-            remove { this.RemoveHandler(btMaker2AddClickEvent, value); }
+            add { this.AddHandler(btMarker2AddClickEvent, value); }
+            remove { this.RemoveHandler(btMarker2AddClickEvent, value); }
         }
 
-        private void btMaker2Add_Click(object sender, RoutedEventArgs e)
+        private void btMarker2Add_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2AddClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker2AddClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker2RemoveClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker2RemoveClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker2RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker2RemoveClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker2RemoveClick
+        public event RoutedEventHandler BtMarker2RemoveClick
         {
-            add { this.AddHandler(btMaker2RemoveClickEvent, value); }
-            remove { this.RemoveHandler(btMaker2RemoveClickEvent, value); }
+            add { this.AddHandler(btMarker2RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMarker2RemoveClickEvent, value); }
         }
 
         private void btMarker2Remove_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2RemoveClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker2RemoveClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker2ListClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker2ListClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker2ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker2ListClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker2ListClick
+        public event RoutedEventHandler BtMarker2ListClick
         {
-            add { this.AddHandler(btMaker2ListClickEvent, value); }
-            remove { this.RemoveHandler(btMaker2ListClickEvent, value); }
+            add { this.AddHandler(btMarker2ListClickEvent, value); }
+            remove { this.RemoveHandler(btMarker2ListClickEvent, value); }
         }
 
         private void btMarker2List_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker2ListClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker2ListClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker3AddClickEvent =
-                    EventManager.RegisterRoutedEvent("BtMaker3AddClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker3AddClickEvent =
+                    EventManager.RegisterRoutedEvent("BtMarker3AddClick", RoutingStrategy.Bubble,
                                                      typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker3AddClick
+        public event RoutedEventHandler BtMarker3AddClick
         {
-            add { this.AddHandler(btMaker3AddClickEvent, value); }
-            remove { this.RemoveHandler(btMaker3AddClickEvent, value); }
+            add { this.AddHandler(btMarker3AddClickEvent, value); }
+            remove { this.RemoveHandler(btMarker3AddClickEvent, value); }
         }
 
-        private void btMaker3Add_Click(object sender, RoutedEventArgs e)
+        private void btMarker3Add_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3AddClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker3AddClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker3RemoveClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker3RemoveClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker3RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker3RemoveClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker3RemoveClick
+        public event RoutedEventHandler BtMarker3RemoveClick
         {
-            add { this.AddHandler(btMaker3RemoveClickEvent, value); }
-            remove { this.RemoveHandler(btMaker3RemoveClickEvent, value); }
+            add { this.AddHandler(btMarker3RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMarker3RemoveClickEvent, value); }
         }
 
         private void btMarker3Remove_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3RemoveClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker3RemoveClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker3ListClickEvent =
-                    EventManager.RegisterRoutedEvent("BtMaker3ListClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker3ListClickEvent =
+                    EventManager.RegisterRoutedEvent("BtMarker3ListClick", RoutingStrategy.Bubble,
                                                      typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker3ListClick
+        public event RoutedEventHandler BtMarker3ListClick
         {
-            add { this.AddHandler(btMaker3ListClickEvent, value); }
-            remove { this.RemoveHandler(btMaker3ListClickEvent, value); }
+            add { this.AddHandler(btMarker3ListClickEvent, value); }
+            remove { this.RemoveHandler(btMarker3ListClickEvent, value); }
         }
 
         private void btMarker3List_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker3ListClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker3ListClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker4AddClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker4AddClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker4AddClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker4AddClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker4AddClick
+        public event RoutedEventHandler BtMarker4AddClick
         {
-            add { this.AddHandler(btMaker4AddClickEvent, value); }
-            remove { this.RemoveHandler(btMaker4AddClickEvent, value); }
+            add { this.AddHandler(btMarker4AddClickEvent, value); }
+            remove { this.RemoveHandler(btMarker4AddClickEvent, value); }
         }
 
-        private void btMaker4Add_Click(object sender, RoutedEventArgs e)
+        private void btMarker4Add_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4AddClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker4AddClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker4RemoveClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker4RemoveClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker4RemoveClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker4RemoveClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker4RemoveClick
+        public event RoutedEventHandler BtMarker4RemoveClick
         {
-            add { this.AddHandler(btMaker4RemoveClickEvent, value); }
-            remove { this.RemoveHandler(btMaker4RemoveClickEvent, value); }
+            add { this.AddHandler(btMarker4RemoveClickEvent, value); }
+            remove { this.RemoveHandler(btMarker4RemoveClickEvent, value); }
         }
 
         private void btMarker4Remove_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4RemoveClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker4RemoveClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btMaker4ListClickEvent =
-            EventManager.RegisterRoutedEvent("BtMaker4ListClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btMarker4ListClickEvent =
+            EventManager.RegisterRoutedEvent("BtMarker4ListClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtMaker4ListClick
+        public event RoutedEventHandler BtMarker4ListClick
         {
-            add { this.AddHandler(btMaker4ListClickEvent, value); }
-            remove { this.RemoveHandler(btMaker4ListClickEvent, value); }
+            add { this.AddHandler(btMarker4ListClickEvent, value); }
+            remove { this.RemoveHandler(btMarker4ListClickEvent, value); }
         }
 
         private void btMarker4List_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMaker4ListClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btMarker4ListClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 

@@ -727,7 +727,7 @@ namespace AlraNex
         /**
 	 * Log fileにMarkerを記入
 	 */
-        private void WriteLogMakers()
+        private void WriteLogMarkers()
         {
             if (!galberio.MarkerTime1.Equals("") || !galberio.MarkerTime2.Equals("") || !galberio.MarkerTime3.Equals("") || !galberio.MarkerTime4.Equals(""))
             {
@@ -825,42 +825,42 @@ namespace AlraNex
         /*
 	 * Marker追加ボタンのイベント(1-4)
 	 */
-        private void BtMaker1AddClick(object sender, RoutedEventArgs e)
+        private void BtMarker1AddClick(object sender, RoutedEventArgs e)
         {
             SetMarkerAddFlag(1);
         }
 
-        private void BtMaker1RemoveClick(object sender, RoutedEventArgs e)
+        private void BtMarker1RemoveClick(object sender, RoutedEventArgs e)
         {
             RemoveMarker(1);
         }
 
-        private void BtMaker2AddClick(object sender, RoutedEventArgs e)
+        private void BtMarker2AddClick(object sender, RoutedEventArgs e)
         {
             SetMarkerAddFlag(2);
         }
 
-        private void BtMaker2RemoveClick(object sender, RoutedEventArgs e)
+        private void BtMarker2RemoveClick(object sender, RoutedEventArgs e)
         {
             RemoveMarker(2);
         }
 
-        private void BtMaker3AddClick(object sender, RoutedEventArgs e)
+        private void BtMarker3AddClick(object sender, RoutedEventArgs e)
         {
             SetMarkerAddFlag(3);
         }
 
-        private void BtMaker3RemoveClick(object sender, RoutedEventArgs e)
+        private void BtMarker3RemoveClick(object sender, RoutedEventArgs e)
         {
             RemoveMarker(3);
         }
 
-        private void BtMaker4AddClick(object sender, RoutedEventArgs e)
+        private void BtMarker4AddClick(object sender, RoutedEventArgs e)
         {
             SetMarkerAddFlag(4);
         }
 
-        private void BtMaker4RemoveClick(object sender, RoutedEventArgs e)
+        private void BtMarker4RemoveClick(object sender, RoutedEventArgs e)
         {
             RemoveMarker(4);
         }
@@ -903,7 +903,7 @@ namespace AlraNex
             {
 
                 mMarkerWindow = new MarkerWindow("1", galberio.MarkerName1, galberio.MarkerLRate1, galberio.MarkerTP1, galberio.MarkerTime1, galberio.MarkerComment1);
-                mMarkerWindow.BtMakerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -918,7 +918,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("2", galberio.MarkerName2, galberio.MarkerLRate2, galberio.MarkerTP2, galberio.MarkerTime2, galberio.MarkerComment2);
-                mMarkerWindow.BtMakerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -934,7 +934,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("3", galberio.MarkerName3, galberio.MarkerLRate3, galberio.MarkerTP3, galberio.MarkerTime3, galberio.MarkerComment3);
-                mMarkerWindow.BtMakerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -949,7 +949,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("4", galberio.MarkerName4, galberio.MarkerLRate4, galberio.MarkerTP4, galberio.MarkerTime4, galberio.MarkerComment4);
-                mMarkerWindow.BtMakerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -962,22 +962,22 @@ namespace AlraNex
         /*
 	 * Marker一覧ボタンのイベント(1-4)
 	 */
-        private void BtMaker1ListClick(object sender, RoutedEventArgs e)
+        private void BtMarker1ListClick(object sender, RoutedEventArgs e)
         {
             ShowMarkerList(1);
         }
 
-        private void BtMaker2ListClick(object sender, RoutedEventArgs e)
+        private void BtMarker2ListClick(object sender, RoutedEventArgs e)
         {
             ShowMarkerList(2);
         }
 
-        private void BtMaker3ListClick(object sender, RoutedEventArgs e)
+        private void BtMarker3ListClick(object sender, RoutedEventArgs e)
         {
             ShowMarkerList(3);
         }
 
-        private void BtMaker4ListClick(object sender, RoutedEventArgs e)
+        private void BtMarker4ListClick(object sender, RoutedEventArgs e)
         {
             ShowMarkerList(4);
         }
