@@ -11,7 +11,7 @@ namespace AlraNex
         //ファイルの文字コード
         public Encoding Encode { get; } = Encoding.UTF8;
 
-        public bool isFileExsist(string folder, string name)
+        public bool isFileExist(string folder, string name)
         {
             return File.Exists(getPath(folder, name));
         }
@@ -35,7 +35,7 @@ namespace AlraNex
         /// <summary>
         /// 行数 (name はフォルダを含めたファイル名、拡張子なし)
         /// </summary>
-        public int GetFleRows(string name)
+        public int GetFileRows(string name)
         {
             return File.ReadAllLines(name + ".csv", Encode).Length;
         }

@@ -829,7 +829,7 @@ namespace AlraNex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtVentTimerNormallryOpenClick(object sender, RoutedEventArgs e)
+        private void BtVentTimerNormallyOpenClick(object sender, RoutedEventArgs e)
         {
             mWriteCmd = new WriteCmdData("xG5", galberio.VentTime + ",0");
         }
@@ -949,7 +949,7 @@ namespace AlraNex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtCTBGBellowSP2Click(object sender, RoutedEventArgs e)
+        private void BtCTBGBelowSP2Click(object sender, RoutedEventArgs e)
         {
             mWriteCmd = new WriteCmdData("xG9", galberio.CTBGTime + ",0,0");
         }
@@ -992,7 +992,7 @@ namespace AlraNex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtCTTTBellowSP1Click(object sender, RoutedEventArgs e)
+        private void BtCTTTBelowSP1Click(object sender, RoutedEventArgs e)
         {
             mWriteCmd = new WriteCmdData("xG4", galberio.CTTTTime + ",0,0");
         }

@@ -295,7 +295,7 @@ namespace AlraNex
 
         #region RangeChangeGroupイベント
 
-        private void BtOutoputClick(object sender, RoutedEventArgs e)
+        private void BtOutputClick(object sender, RoutedEventArgs e)
         {
             onOutputButton = true;
         }

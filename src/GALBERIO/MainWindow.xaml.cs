@@ -178,7 +178,7 @@ namespace AlraNex
                                 reader.Close();
                                 if (lRateSeriesData.Count > 1 && tpSeriesData.Count > 1)
                                 {
-                                    testMonitorControl.AddLateSeriesData(lRateSeriesData);
+                                    testMonitorControl.AddLRateSeriesData(lRateSeriesData);
                                     if (IsNumber(galberio.Setpoint1))
                                     {
                                         testMonitorControl.SetLRateChartSetpoint1Value(Double.Parse(galberio.Setpoint1));
@@ -472,7 +472,7 @@ namespace AlraNex
                             }
                             String fName = galberio.LogFileName;
                             int count = 1;
-                            while (mFileManager.isFileExsist(galberio.LogFolderPath, fName))
+                            while (mFileManager.isFileExist(galberio.LogFolderPath, fName))
                             {
                                 fName = galberio.LogFileName + "(" + count.ToString() + ")";
                                 count++;

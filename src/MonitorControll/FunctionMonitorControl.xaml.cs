@@ -120,9 +120,9 @@ namespace AlraNex.MonitorControll
         public static readonly RoutedEvent btVentControlOFFClickEvent = EventManager.RegisterRoutedEvent("BtVentControlOFFClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(FunctionMonitorControl));
 
         /// <summary>
-        /// VentTimerのNormallryOpenボタンのクリックイベント
+        /// VentTimerのNormallyOpenボタンのクリックイベント
         /// </summary>
-        public static readonly RoutedEvent btVentTimerNormallryOpenClickEvent = EventManager.RegisterRoutedEvent("BtVentTimerNormallryOpenClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(FunctionMonitorControl));
+        public static readonly RoutedEvent btVentTimerNormallyOpenClickEvent = EventManager.RegisterRoutedEvent("BtVentTimerNormallyOpenClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(FunctionMonitorControl));
 
         /// <summary>
         /// VentTimerのTimeSettingボタンのクリックイベント
@@ -266,7 +266,7 @@ namespace AlraNex.MonitorControll
             btVentControlManual.IsEnabled = flag;   // VenControlのManual
             btVentoControlOFF.IsEnabled = flag;     // VenControlのOFF
 
-            btVentNormalryOpen.IsEnabled = flag;    // VentのNormallryOpen
+            btVentNormalryOpen.IsEnabled = flag;    // VentのNormallyOpen
             btVentTime.IsEnabled = flag;            // VentのTime設定
 
             btSet1Enable.IsEnabled = flag;      // SetpoinenableのEanble1設定
@@ -801,20 +801,20 @@ namespace AlraNex.MonitorControll
         /// <summary>
         /// VentTimerのNormallyOpenボタンのクリックイベント
         /// </summary>
-        public event RoutedEventHandler BtVentTimerNormallryOpenClick
+        public event RoutedEventHandler BtVentTimerNormallyOpenClick
         {
-            add { this.AddHandler(btVentTimerNormallryOpenClickEvent, value); }
-            remove { this.RemoveHandler(btVentTimerNormallryOpenClickEvent, value); }
+            add { this.AddHandler(btVentTimerNormallyOpenClickEvent, value); }
+            remove { this.RemoveHandler(btVentTimerNormallyOpenClickEvent, value); }
         }
 
         /// <summary>
-        /// btVentTimerNormallryOpenのボタンのクリック時は動作
+        /// btVentTimerNormallyOpenのボタンのクリック時は動作
         /// </summary> 
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtVentTimerNormallryOpen_Click(object sender, RoutedEventArgs e)
+        private void BtVentTimerNormallyOpen_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs ree = new RoutedEventArgs(btVentTimerNormallryOpenClickEvent);
+            RoutedEventArgs ree = new RoutedEventArgs(btVentTimerNormallyOpenClickEvent);
             this.RaiseEvent(ree);
         }
 

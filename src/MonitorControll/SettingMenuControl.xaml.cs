@@ -66,10 +66,10 @@ namespace AlraNex.MonitorControll
             btConstantPressure.IsEnabled = flag;
             btCycleTestRoughTime.IsEnabled = flag;
             btCycleTestConnectPress.IsEnabled = flag;
-            btCycleBellowSP2.IsEnabled = flag;
+            btCycleBelowSP2.IsEnabled = flag;
             btCycleTestBGTime.IsEnabled = flag;
             btCycleBGSkip.IsEnabled = flag;
-            btCycleTBellowSP1.IsEnabled = flag;
+            btCycleTBelowSP1.IsEnabled = flag;
             btCycleTestTestTime.IsEnabled = flag;
             btCycleHeSpraytimer.IsEnabled = flag;
             btCycleTestHeSprayTime.IsEnabled = flag;
@@ -77,7 +77,7 @@ namespace AlraNex.MonitorControll
             btLeakrateCoefficient.IsEnabled = flag;
             btLeakrateCoefficientShift.IsEnabled = flag;
             btLeakrateFilterFast.IsEnabled = flag;
-            btLeakrateFilterNomal.IsEnabled = flag;
+            btLeakrateFilterNormal.IsEnabled = flag;
             btLeakrateFilterSlow.IsEnabled = flag;
 
             btCALStartupON.IsEnabled = flag;
@@ -514,18 +514,18 @@ namespace AlraNex.MonitorControll
             RoutedEventArgs btVentControlOFFClickEventArgs = new RoutedEventArgs(btVentControlOFFClickEvent);
             RaiseEvent(btVentControlOFFClickEventArgs);
         }
-        public event RoutedEventHandler BtVentTimerNormallryOpenClick
+        public event RoutedEventHandler BtVentTimerNormallyOpenClick
         {
-            add { AddHandler(btVentTimerNormallryOpenClickEvent, value); }
-            remove { RemoveHandler(btVentTimerNormallryOpenClickEvent, value); }
+            add { AddHandler(btVentTimerNormallyOpenClickEvent, value); }
+            remove { RemoveHandler(btVentTimerNormallyOpenClickEvent, value); }
         }
-        public static readonly RoutedEvent btVentTimerNormallryOpenClickEvent
+        public static readonly RoutedEvent btVentTimerNormallyOpenClickEvent
         = EventManager.RegisterRoutedEvent
-            ("BtVentTimerNormallryOpenClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
-        private void BtVentTimerNormallryOpen_Click(object sender, RoutedEventArgs e)
+            ("BtVentTimerNormallyOpenClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
+        private void BtVentTimerNormallyOpen_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs btVentTimerNormallryOpenClickEventArgs = new RoutedEventArgs(btVentTimerNormallryOpenClickEvent);
-            RaiseEvent(btVentTimerNormallryOpenClickEventArgs);
+            RoutedEventArgs btVentTimerNormallyOpenClickEventArgs = new RoutedEventArgs(btVentTimerNormallyOpenClickEvent);
+            RaiseEvent(btVentTimerNormallyOpenClickEventArgs);
         }
         public event RoutedEventHandler BtVentTimerTimeSettingClick
         {
@@ -906,18 +906,18 @@ namespace AlraNex.MonitorControll
             RoutedEventArgs btCTConnectPressClickEventArgs = new RoutedEventArgs(btCTConnectPressClickEvent);
             RaiseEvent(btCTConnectPressClickEventArgs);
         }
-        public event RoutedEventHandler BtCTBGBellowSP2Click 
+        public event RoutedEventHandler BtCTBGBelowSP2Click 
         {
-            add { AddHandler(btCTBGBellowSP2ClickEvent, value); } 
-            remove { RemoveHandler(btCTBGBellowSP2ClickEvent, value); } 
+            add { AddHandler(btCTBGBelowSP2ClickEvent, value); } 
+            remove { RemoveHandler(btCTBGBelowSP2ClickEvent, value); } 
         }
-        public static readonly RoutedEvent btCTBGBellowSP2ClickEvent
+        public static readonly RoutedEvent btCTBGBelowSP2ClickEvent
         = EventManager.RegisterRoutedEvent
-            ("BtCTBGBellowSP2Click", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
-        private void BtCTBGBellowSP2_Click(object sender, RoutedEventArgs e)
+            ("BtCTBGBelowSP2Click", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
+        private void BtCTBGBelowSP2_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs btCTBGBellowSP2ClickEventArgs = new RoutedEventArgs(btCTBGBellowSP2ClickEvent);
-            RaiseEvent(btCTBGBellowSP2ClickEventArgs);
+            RoutedEventArgs btCTBGBelowSP2ClickEventArgs = new RoutedEventArgs(btCTBGBelowSP2ClickEvent);
+            RaiseEvent(btCTBGBelowSP2ClickEventArgs);
         }
         public event RoutedEventHandler BtCTBGTimeClick 
         {
@@ -945,18 +945,18 @@ namespace AlraNex.MonitorControll
             RoutedEventArgs btCTBGSkipClickEventArgs = new RoutedEventArgs(btCTBGSkipClickEvent);
             RaiseEvent(btCTBGSkipClickEventArgs);
         }
-        public event RoutedEventHandler BtCTTTBellowSP1Click 
+        public event RoutedEventHandler BtCTTTBelowSP1Click 
         {
-            add { AddHandler(btCTTTBellowSP1ClickEvent, value); } 
-            remove { RemoveHandler(btCTTTBellowSP1ClickEvent, value); } 
+            add { AddHandler(btCTTTBelowSP1ClickEvent, value); } 
+            remove { RemoveHandler(btCTTTBelowSP1ClickEvent, value); } 
         }
-        public static readonly RoutedEvent btCTTTBellowSP1ClickEvent
+        public static readonly RoutedEvent btCTTTBelowSP1ClickEvent
         = EventManager.RegisterRoutedEvent
-            ("BtCTTTBellowSP1Click", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
-        private void BtCTTTBellowSP1_Click(object sender, RoutedEventArgs e)
+            ("BtCTTTBelowSP1Click", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
+        private void BtCTTTBelowSP1_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs btCTTTBellowSP1ClickEventArgs = new RoutedEventArgs(btCTTTBellowSP1ClickEvent);
-            RaiseEvent(btCTTTBellowSP1ClickEventArgs);
+            RoutedEventArgs btCTTTBelowSP1ClickEventArgs = new RoutedEventArgs(btCTTTBelowSP1ClickEvent);
+            RaiseEvent(btCTTTBelowSP1ClickEventArgs);
         }
         public event RoutedEventHandler BtCTTTTimeClick 
         {
@@ -1018,7 +1018,7 @@ namespace AlraNex.MonitorControll
         public static readonly RoutedEvent btLeakrateCoefficientShiftClickEvent
         = EventManager.RegisterRoutedEvent
             ("BtLeakrateCoefficientShiftClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
-        private void btLeakrateCoefficientShit_Click(object sender, RoutedEventArgs e)
+        private void btLeakrateCoefficientShift_Click(object sender, RoutedEventArgs e)
         {
             RoutedEventArgs btLeakrateCoefficientShiftClickEventArgs = new RoutedEventArgs(btLeakrateCoefficientShiftClickEvent);
             RaiseEvent(btLeakrateCoefficientShiftClickEventArgs);
@@ -1044,7 +1044,7 @@ namespace AlraNex.MonitorControll
         public static readonly RoutedEvent btLeakrateFilterNormalClickEvent
         = EventManager.RegisterRoutedEvent
             ("BtLeakrateFilterNormalClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(SettingMenuControl));
-        private void btLeakrateFilterNomal_Click(object sender, RoutedEventArgs e)
+        private void btLeakrateFilterNormal_Click(object sender, RoutedEventArgs e)
         {
             RoutedEventArgs btLeakrateFilterNormalClickEventArgs = new RoutedEventArgs(btLeakrateFilterNormalClickEvent);
             RaiseEvent(btLeakrateFilterNormalClickEventArgs);

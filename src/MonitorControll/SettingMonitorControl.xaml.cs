@@ -117,24 +117,24 @@ namespace AlraNex.MonitorControll
             RaiseEvent(newEventArgs);
         }
         #endregion
-        #region Bellow SP2 Button click Event
-        public static readonly RoutedEvent btCTBGBellowSP2ClickEvent = EventManager.RegisterRoutedEvent
+        #region Below SP2 Button click Event
+        public static readonly RoutedEvent btCTBGBelowSP2ClickEvent = EventManager.RegisterRoutedEvent
             (
-                "BtCTBGBellowSP2Click",
+                "BtCTBGBelowSP2Click",
                 RoutingStrategy.Bubble,
                 typeof(RoutedEventHandler),
                 typeof(SettingMonitorControl)
             );
 
-        public event RoutedEventHandler BtCTBGBellowSP2Click
+        public event RoutedEventHandler BtCTBGBelowSP2Click
         {
-            add { AddHandler(btCTBGBellowSP2ClickEvent, value); }
-            remove { RemoveHandler(btCTBGBellowSP2ClickEvent, value); }
+            add { AddHandler(btCTBGBelowSP2ClickEvent, value); }
+            remove { RemoveHandler(btCTBGBelowSP2ClickEvent, value); }
         }
 
-        private void BtCTBGBellowSP2_Click(object sender, RoutedEventArgs e)
+        private void BtCTBGBelowSP2_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btCTBGBellowSP2ClickEvent);
+            RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btCTBGBelowSP2ClickEvent);
             RaiseEvent(newEventArgs);
         }
         #endregion
@@ -181,25 +181,25 @@ namespace AlraNex.MonitorControll
             RaiseEvent(newEventArgs);
         }
         #endregion
-        #region Test Bellow SP1 Button click Event
+        #region Test Below SP1 Button click Event
 
-        public static readonly RoutedEvent btCTTTBellowSP1ClickEvent = EventManager.RegisterRoutedEvent
+        public static readonly RoutedEvent btCTTTBelowSP1ClickEvent = EventManager.RegisterRoutedEvent
             (
-                "BtCTTTBellowSP1Click",
+                "BtCTTTBelowSP1Click",
                 RoutingStrategy.Bubble,
                 typeof(RoutedEventHandler),
                 typeof(SettingMonitorControl)
             );
 
-        public event RoutedEventHandler BtCTTTBellowSP1Click
+        public event RoutedEventHandler BtCTTTBelowSP1Click
         {
-            add { AddHandler(btCTTTBellowSP1ClickEvent, value); }
-            remove { RemoveHandler(btCTTTBellowSP1ClickEvent, value); }
+            add { AddHandler(btCTTTBelowSP1ClickEvent, value); }
+            remove { RemoveHandler(btCTTTBelowSP1ClickEvent, value); }
         }
 
-        private void BtCTTTBellowSP1_Click(object sender, RoutedEventArgs e)
+        private void BtCTTTBelowSP1_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btCTTTBellowSP1ClickEvent);
+            RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btCTTTBelowSP1ClickEvent);
             RaiseEvent(newEventArgs);
         }
         #endregion
@@ -304,7 +304,7 @@ namespace AlraNex.MonitorControll
             remove { RemoveHandler(btLeakrateCoefficientShiftClickEvent, value); }
         }
 
-        private void btLeakrateCoefficientShit_Click(object sender, RoutedEventArgs e)
+        private void btLeakrateCoefficientShift_Click(object sender, RoutedEventArgs e)
         {
             RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btLeakrateCoefficientShiftClickEvent);
             RaiseEvent(newEventArgs);
@@ -346,7 +346,7 @@ namespace AlraNex.MonitorControll
             remove { RemoveHandler(btLeakrateFilterNormalClickEvent, value); }
         }
 
-        private void btLeakrateFilterNomal_Click(object sender, RoutedEventArgs e)
+        private void btLeakrateFilterNormal_Click(object sender, RoutedEventArgs e)
         {
             RoutedEventArgs newEventArgs = new RoutedEventArgs(SettingMonitorControl.btLeakrateFilterNormalClickEvent);
             RaiseEvent(newEventArgs);
@@ -555,10 +555,10 @@ namespace AlraNex.MonitorControll
             btConstantPressure.IsEnabled = flag;
             btCycleTestRoughTime.IsEnabled = flag;
             btCycleTestConnectPress.IsEnabled = flag;
-            btCycleBellowSP2.IsEnabled = flag;
+            btCycleBelowSP2.IsEnabled = flag;
             btCycleTestBGTime.IsEnabled = flag;
             btCycleBGSkip.IsEnabled = flag;
-            btCycleTBellowSP1.IsEnabled = flag;
+            btCycleTBelowSP1.IsEnabled = flag;
             btCycleTestTestTime.IsEnabled = flag;
             btCycleHeSpraytimer.IsEnabled = flag;
             btCycleTestHeSprayTime.IsEnabled = flag;
@@ -567,7 +567,7 @@ namespace AlraNex.MonitorControll
             btLeakrateCoefficient.IsEnabled = flag;
             btLeakrateCoefficientShift.IsEnabled = flag;
             btLeakrateFilterFast.IsEnabled = flag;
-            btLeakrateFilterNomal.IsEnabled = flag;
+            btLeakrateFilterNormal.IsEnabled = flag;
             btLeakrateFilterSlow.IsEnabled = flag;
 
             //WR Cal

@@ -206,7 +206,7 @@ namespace AlraNex.MonitorControll
             testPortPressChart.addSeriesData(seriesData, isScrollMove);
         }
 
-        public void AddLateSeriesData(List<SeriesData> seriesData)
+        public void AddLRateSeriesData(List<SeriesData> seriesData)
         {
             Boolean isScrollMove = chartScrollBar.GetScrollBarPosition() == 100;
             leakRateChart.addSeriesData(seriesData, isScrollMove);
@@ -336,7 +336,7 @@ namespace AlraNex.MonitorControll
         }
         
         
-        public bool ScroolBarControlling()
+        public bool ScrollBarControlling()
         {
             return chartScrollBar.IsControlling();
         }
@@ -747,19 +747,19 @@ namespace AlraNex.MonitorControll
             this.RaiseEvent(RoutingEventArgs);
         }
 
-        public static readonly RoutedEvent btOutoputClickEvent =
-            EventManager.RegisterRoutedEvent("BtOutoputClick", RoutingStrategy.Bubble,
+        public static readonly RoutedEvent btOutputClickEvent =
+            EventManager.RegisterRoutedEvent("BtOutputClick", RoutingStrategy.Bubble,
                                              typeof(RoutedEventHandler), typeof(TestMonitorControl));
 
-        public event RoutedEventHandler BtOutoputClick
+        public event RoutedEventHandler BtOutputClick
         {
-            add { this.AddHandler(btOutoputClickEvent, value); }
-            remove { this.RemoveHandler(btOutoputClickEvent, value); }
+            add { this.AddHandler(btOutputClickEvent, value); }
+            remove { this.RemoveHandler(btOutputClickEvent, value); }
         }
 
-        private void btOutoput_Click(object sender, RoutedEventArgs e)
+        private void btOutput_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btOutoputClickEvent);
+            RoutedEventArgs RoutingEventArgs = new RoutedEventArgs(btOutputClickEvent);
             this.RaiseEvent(RoutingEventArgs);
         }
 
@@ -946,15 +946,15 @@ namespace AlraNex.MonitorControll
                 switch (status)
                 {
                     case 0://default
-                        btManuatTestStart.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
-                        btManuatTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        btManualTestStart.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        btManualTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
                         break;
                     case 1://manual start
-                        btManuatTestStart.Background = new SolidColorBrush(Colors.DodgerBlue);
+                        btManualTestStart.Background = new SolidColorBrush(Colors.DodgerBlue);
                         break;
                     case 2://manual stop
-                        btManuatTestStart.Background = (SolidColorBrush)this.FindResource("HoverButtonBackgroundColor");
-                        btManuatTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
+                        btManualTestStart.Background = (SolidColorBrush)this.FindResource("HoverButtonBackgroundColor");
+                        btManualTestStop.Background = (SolidColorBrush)this.FindResource("BtBackgroundColor");
                         break;
                     default:
                         break;

@@ -1838,17 +1838,17 @@ namespace AlraNex.MonitorViewModel
                 this.NotifyPropertyChanged("CTConnectPress");
             }
         }
-        private bool mIsCTBGTBellowSP2;
-        public bool IsCTBGTBellowSP2
+        private bool mIsCTBGTBelowSP2;
+        public bool IsCTBGTBelowSP2
         {
             get
             {
-                return mIsCTBGTBellowSP2;
+                return mIsCTBGTBelowSP2;
             }
             set
             {
-                mIsCTBGTBellowSP2 = value;
-                this.NotifyPropertyChanged("IsCTBGTBellowSP2");
+                mIsCTBGTBelowSP2 = value;
+                this.NotifyPropertyChanged("IsCTBGTBelowSP2");
             }
         }
         private bool mIsCTBGTTime;
@@ -1890,17 +1890,17 @@ namespace AlraNex.MonitorViewModel
                 this.NotifyPropertyChanged("IsCTBGTSkip");
             }
         }
-        private bool mIsCTTTBellowSP1;
-        public bool IsCTTTBellowSP1
+        private bool mIsCTTTBelowSP1;
+        public bool IsCTTTBelowSP1
         {
             get
             {
-                return mIsCTTTBellowSP1;
+                return mIsCTTTBelowSP1;
             }
             set
             {
-                mIsCTTTBellowSP1 = value;
-                this.NotifyPropertyChanged("IsCTTTBellowSP1");
+                mIsCTTTBelowSP1 = value;
+                this.NotifyPropertyChanged("IsCTTTBelowSP1");
             }
         }
         private bool mIsCTTTTime;
@@ -3742,7 +3742,7 @@ namespace AlraNex.MonitorViewModel
         public const int MANUAL_TEST_PAUSE = 2;
 
         // ロギング制御
-        public const int LOG_STATE_STANBY = 0;
+        public const int LOG_STATE_STANDBY = 0;
         public const int LOG_STATE_START = 1;
         public const int LOG_STATE_WRITE_DATA = 2;
         public const int LOG_STATE_INSERT_MARKER = 3;

@@ -678,12 +678,12 @@ namespace AlraNex
         {
             Task task = Task.Run(() =>
             {
-                if (!mFileManager.isFileExsist(galberio.LogFolderPath, galberio.OutputFileName))
+                if (!mFileManager.isFileExist(galberio.LogFolderPath, galberio.OutputFileName))
                 {
                     mFileManager.Write(galberio.LogFolderPath, galberio.OutputFileName, Galberio.OUTPUT_FILE_HEADER, true);
                 }
 
-                int rows = mFileManager.GetFleRows(galberio.LogFolderPath + "/" + galberio.OutputFileName);
+                int rows = mFileManager.GetFileRows(galberio.LogFolderPath + "/" + galberio.OutputFileName);
 
                 String flowType = "";
                 if (statusNo == 18 || statusNo == 21)
@@ -865,7 +865,7 @@ namespace AlraNex
             RemoveMarker(4);
         }
 
-        private void MarkertWindow_BtEnterClickEvent(object sender, MarkerWindow.MEventArgs e)
+        private void MarkerWindow_BtEnterClickEvent(object sender, MarkerWindow.MEventArgs e)
         {
             String[] markers = e.Message.Split(',');
 
@@ -903,7 +903,7 @@ namespace AlraNex
             {
 
                 mMarkerWindow = new MarkerWindow("1", galberio.MarkerName1, galberio.MarkerLRate1, galberio.MarkerTP1, galberio.MarkerTime1, galberio.MarkerComment1);
-                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkerWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -918,7 +918,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("2", galberio.MarkerName2, galberio.MarkerLRate2, galberio.MarkerTP2, galberio.MarkerTime2, galberio.MarkerComment2);
-                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkerWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -934,7 +934,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("3", galberio.MarkerName3, galberio.MarkerLRate3, galberio.MarkerTP3, galberio.MarkerTime3, galberio.MarkerComment3);
-                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkerWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;
@@ -949,7 +949,7 @@ namespace AlraNex
             if (mMarkerWindow == null)
             {
                 mMarkerWindow = new MarkerWindow("4", galberio.MarkerName4, galberio.MarkerLRate4, galberio.MarkerTP4, galberio.MarkerTime4, galberio.MarkerComment4);
-                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkertWindow_BtEnterClickEvent);
+                mMarkerWindow.BtMarkerEnterClickEvent += new MarkerWindow.MEventHandler(this.MarkerWindow_BtEnterClickEvent);
                 mMarkerWindow.Closed += (s, ea) =>
                 {
                     mMarkerWindow = null;

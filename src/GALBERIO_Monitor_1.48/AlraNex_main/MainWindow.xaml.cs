@@ -204,7 +204,7 @@ namespace AlraNex
 								{
 									lRateSeriesData.RemoveAt(0);
 								}
-								testMonitorControl.AddLateSeriesData(lRateSeriesData);
+								testMonitorControl.AddLRateSeriesData(lRateSeriesData);
 								testMonitorControl.AddTpSeriesData(tpSeriesData);
 								mLogDataList.Add(new MonitorViewModel.LogData(now, tpx, galberio.LeakRateValue, galberio.PressureValue, receiveDataList[14], receiveDataList[15]));
 
@@ -264,7 +264,7 @@ namespace AlraNex
 									{
 										lRateSeriesData.RemoveAt(0);
 									}
-									testMonitorControl.AddLateSeriesData(lRateSeriesData);
+									testMonitorControl.AddLRateSeriesData(lRateSeriesData);
 									testMonitorControl.AddTpSeriesData(tpSeriesData);
 									mLogDataList.Add(new MonitorViewModel.LogData(now, tpx, galberio.LeakRateValue, galberio.PressureValue, receiveDataList[14], receiveDataList[15]));
 
@@ -524,7 +524,7 @@ namespace AlraNex
 									{
 										lRateSeriesData.RemoveAt(0);
 									}
-									testMonitorControl.AddLateSeriesData(lRateSeriesData);
+									testMonitorControl.AddLRateSeriesData(lRateSeriesData);
 									testMonitorControl.AddTpSeriesData(tpSeriesData);
 									mLogDataList.Add(new MonitorViewModel.LogData(nowTime, tpx, galberio.LeakRateValue, galberio.PressureValue, receiveDataList[14], receiveDataList[15]));
 
@@ -589,7 +589,7 @@ namespace AlraNex
 										{
 											lRateSeriesData.RemoveAt(0);
 										}
-										testMonitorControl.AddLateSeriesData(lRateSeriesData);
+										testMonitorControl.AddLRateSeriesData(lRateSeriesData);
 										testMonitorControl.AddTpSeriesData(tpSeriesData);
 										mLogDataList.Add(new MonitorViewModel.LogData(nowTime, tpx, galberio.LeakRateValue, galberio.PressureValue, receiveDataList[14], receiveDataList[15]));
 
@@ -1314,19 +1314,19 @@ namespace AlraNex
 						galberio.CTBGTime = receiveDataList[0];
 						if (receiveDataList[2].Equals("0"))
 						{
-							galberio.IsCTBGTBellowSP2 = true;
+							galberio.IsCTBGTBelowSP2 = true;
 							galberio.IsCTBGTTime = false;
 							galberio.IsCTBGTSkip = false;
 						}
 						else if (receiveDataList[2].Equals("1"))
 						{
-							galberio.IsCTBGTBellowSP2 = false;
+							galberio.IsCTBGTBelowSP2 = false;
 							galberio.IsCTBGTTime = true;
 							galberio.IsCTBGTSkip = false;
 						}
 						else  // 2
 						{
-							galberio.IsCTBGTBellowSP2 = false;
+							galberio.IsCTBGTBelowSP2 = false;
 							galberio.IsCTBGTTime = false;
 							galberio.IsCTBGTSkip = true;
 						}
@@ -1354,12 +1354,12 @@ namespace AlraNex
 						galberio.CTTTTime = receiveDataList[0];
 						if (receiveDataList[2].Equals("0"))
 						{
-							galberio.IsCTTTBellowSP1 = true;
+							galberio.IsCTTTBelowSP1 = true;
 							galberio.IsCTTTTime = false;
 						}
 						else  // 1
 						{
-							galberio.IsCTTTBellowSP1 = false;
+							galberio.IsCTTTBelowSP1 = false;
 							galberio.IsCTTTTime = true;
 						}
 						Dispatcher.Invoke(new Action(() =>
