@@ -97,10 +97,10 @@ namespace AlraNex
                 startUpMonitorControl.cmbSerialCom.Items.Add(port);
             }
             startUpMonitorControl.cmbSerialCom.SelectedIndex = 0;
-            startUpMonitorControl.cmbSerialBoadRate.Items.Add("9600bps");
-            startUpMonitorControl.cmbSerialBoadRate.Items.Add("19200bps");
-            startUpMonitorControl.cmbSerialBoadRate.Items.Add("38400bps");
-            startUpMonitorControl.cmbSerialBoadRate.SelectedIndex = galberio.COMBaudRate;
+            startUpMonitorControl.cmbSerialBaudRate.Items.Add("9600bps");
+            startUpMonitorControl.cmbSerialBaudRate.Items.Add("19200bps");
+            startUpMonitorControl.cmbSerialBaudRate.Items.Add("38400bps");
+            startUpMonitorControl.cmbSerialBaudRate.SelectedIndex = galberio.COMBaudRate;
 
             //初期のファイル名と計測モード
             BtLogFileDefaultClick(this, null);

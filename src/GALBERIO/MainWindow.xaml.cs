@@ -259,10 +259,10 @@ namespace AlraNex
                     galberio.Status = "Now Connecting";
                     if (startUpMonitorControl.cmbSerialCom.Items.Count > 0)
                     {
-                        if (startUpMonitorControl.cmbSerialCom.SelectedItem != null && startUpMonitorControl.cmbSerialBoadRate.SelectedItem != null)
+                        if (startUpMonitorControl.cmbSerialCom.SelectedItem != null && startUpMonitorControl.cmbSerialBaudRate.SelectedItem != null)
                         {
                             string com = startUpMonitorControl.cmbSerialCom.SelectedItem.ToString();
-                            string boardRate = startUpMonitorControl.cmbSerialBoadRate.SelectedItem.ToString();
+                            string boardRate = startUpMonitorControl.cmbSerialBaudRate.SelectedItem.ToString();
                             int iboadrate = int.Parse(boardRate.Substring(0, boardRate.Length - 3));
                             commManager.Open(com, iboadrate, 3000);
 

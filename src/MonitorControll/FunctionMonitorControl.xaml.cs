@@ -234,7 +234,7 @@ namespace AlraNex.MonitorControll
             tbFileName.IsEnabled = flag;            // フィアル名
             tbOutputFileName.IsEnabled = flag;      // 出力ファイル名
             btLogFileNameDefault.IsEnabled = flag;  // Log名のDefault
-            btOututFileDefault.IsEnabled = flag;    // 出力ファイル名のDefault
+            btOutputFileDefault.IsEnabled = flag;    // 出力ファイル名のDefault
             btBrowse.IsEnabled = flag;              // 参照
         }
 
@@ -260,13 +260,13 @@ namespace AlraNex.MonitorControll
             btAutoZero1Shot.IsEnabled = flag;       // AutoZeroの1shot
             btAutoZeroAlternate.IsEnabled = flag;   // AutoZeroのAlternate
             btAutoZeroInactive.IsEnabled = flag;    // AutoZeroのInactive
-            btAutoZeroStanbyZero.IsEnabled = flag;  // AutoZeroのStanbyZero
+            btAutoZeroStandbyZero.IsEnabled = flag;  // AutoZeroのStanbyZero
 
             btVentControlAuto.IsEnabled = flag;     // VenControlのAuto
             btVentControlManual.IsEnabled = flag;   // VenControlのManual
-            btVentoControlOFF.IsEnabled = flag;     // VenControlのOFF
+            btVentControlOFF.IsEnabled = flag;     // VenControlのOFF
 
-            btVentNormalryOpen.IsEnabled = flag;    // VentのNormallyOpen
+            btVentNormallyOpen.IsEnabled = flag;    // VentのNormallyOpen
             btVentTime.IsEnabled = flag;            // VentのTime設定
 
             btSet1Enable.IsEnabled = flag;      // SetpoinenableのEanble1設定

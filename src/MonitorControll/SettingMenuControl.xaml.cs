@@ -25,7 +25,7 @@ namespace AlraNex.MonitorControll
             tbFileName.IsEnabled = flag;
             tbOutputFileName.IsEnabled = flag;
             btLogFileNameDefault.IsEnabled = flag;
-            btOututFileDefault.IsEnabled = flag;
+            btOutputFileDefault.IsEnabled = flag;
             btBrowse.IsEnabled = flag;
         }
         public void SetOperationLock(bool flag)
@@ -47,12 +47,12 @@ namespace AlraNex.MonitorControll
             btAutoZero1Shot.IsEnabled = flag;
             btAutoZeroAlternate.IsEnabled = flag;
             btAutoZeroInactive.IsEnabled = flag;
-            btAutoZeroStanbyZero.IsEnabled = flag;
+            btAutoZeroStandbyZero.IsEnabled = flag;
 
             btVentControlAuto.IsEnabled = flag;
             btVentControlManual.IsEnabled = flag;
-            btVentoControlOFF.IsEnabled = flag;
-            btVentNormalryOpen.IsEnabled = flag;
+            btVentControlOFF.IsEnabled = flag;
+            btVentNormallyOpen.IsEnabled = flag;
             btVentTime.IsEnabled = flag;
 
             btSet1Enable.IsEnabled = flag;

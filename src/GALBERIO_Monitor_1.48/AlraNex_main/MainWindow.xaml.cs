@@ -693,7 +693,7 @@ namespace AlraNex
 						if (galberio.IsCycleTest == true)
 						{
 							settingMenuControl.btVentControlManual.IsEnabled = false;
-							settingMenuControl.btVentoControlOFF.IsEnabled = false;
+							settingMenuControl.btVentControlOFF.IsEnabled = false;
 						}
 
 						if (receiveDataList[3].Equals("0"))
@@ -702,21 +702,21 @@ namespace AlraNex
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = false;
 							galberio.AutoZeroStandbyzero = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = true;
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = true;
 						}
 						else if (receiveDataList[3].Equals("1"))
 						{
 							galberio.AutoZero1Shot = false;
 							galberio.AutoZeroAlternate = true;
 							galberio.AutoZeroInactive = false;
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
 						}
 						else if (receiveDataList[3].Equals("2"))
 						{
 							galberio.AutoZero1Shot = false;
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = true;
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
 						}
 						else  // ５　Automatic zero メニュー スタンバイゼロが無効,６　スタンバイゼロが有効
 						{
@@ -724,7 +724,7 @@ namespace AlraNex
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = false;
 							galberio.AutoZeroStandbyzero = true;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = true;
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = true;
 						}
 
 						if (receiveDataList[4].Equals("0"))
@@ -862,11 +862,11 @@ namespace AlraNex
 							}
 							if (galberio.AutoZeroStandbyzero == true)
 							{
-								settingMenuControl.btAutoZeroStanbyZero.Content = "ON";
+								settingMenuControl.btAutoZeroStandbyZero.Content = "ON";
 							}
 							else
 							{
-								settingMenuControl.btAutoZeroStanbyZero.Content = "OFF";
+								settingMenuControl.btAutoZeroStandbyZero.Content = "OFF";
 							}
 
 							if (galberio.CALStartupON == true)
@@ -1033,7 +1033,7 @@ namespace AlraNex
 
 								//ベントコントロールのMANUAL/OFFボタンを無効に変更
 								settingMenuControl.btVentControlManual.IsEnabled = false;
-								settingMenuControl.btVentoControlOFF.IsEnabled = false;
+								settingMenuControl.btVentControlOFF.IsEnabled = false;
 							}
 							else
 							{
@@ -1042,7 +1042,7 @@ namespace AlraNex
 
 								//ベントコントロールのMANUAL/OFFボタンを有効に変更
 								settingMenuControl.btVentControlManual.IsEnabled = true;
-								settingMenuControl.btVentoControlOFF.IsEnabled = true;
+								settingMenuControl.btVentControlOFF.IsEnabled = true;
 							}
 						}));
 
@@ -1420,21 +1420,21 @@ namespace AlraNex
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = false;
 							galberio.AutoZeroStandbyzero = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = true;
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = true;
 						}
 						else if (commData.receiveData.Equals("1"))
 						{
 							galberio.AutoZero1Shot = false;
 							galberio.AutoZeroAlternate = true;
 							galberio.AutoZeroInactive = false;
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
 						}
 						else if (commData.receiveData.Equals("2"))
 						{
 							galberio.AutoZero1Shot = false;
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = true;
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = false;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
 						}
 						else  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
 						{
@@ -1442,7 +1442,7 @@ namespace AlraNex
 							galberio.AutoZeroAlternate = false;
 							galberio.AutoZeroInactive = false;
 							galberio.AutoZeroStandbyzero = true;  // ５　Automatic zero メニュー スタンバイゼロが無効６　スタンバイゼロが有効
-							settingMenuControl.btAutoZeroStanbyZero.IsEnabled = true;
+							settingMenuControl.btAutoZeroStandbyZero.IsEnabled = true;
 						}
 						ret = true;
 						isSettingComp = true;
@@ -1451,11 +1451,11 @@ namespace AlraNex
 						{
 							if (galberio.AutoZeroStandbyzero == true)
 							{
-								settingMenuControl.btAutoZeroStanbyZero.Content = "ON";
+								settingMenuControl.btAutoZeroStandbyZero.Content = "ON";
 							}
 							else
 							{
-								settingMenuControl.btAutoZeroStanbyZero.Content = "OFF";
+								settingMenuControl.btAutoZeroStandbyZero.Content = "OFF";
 							}
 						}));
 						if (galberio.SettingGeneralNo < 4)
