@@ -376,8 +376,7 @@ namespace AlraNex.MonitorControll
 
         private Point OnKeyDown(Key key, Point point)
         {
-            Point mPoint = onChartAreaKeyDown.Invoke(key, point);
-            return mPoint;
+            return onChartAreaKeyDown.Invoke(key, point);
         }
 
         public double GetLeakRateDataTime(Point mPoint)
