@@ -123,7 +123,7 @@ namespace AlraNex
 								galberio.IsTesting = false;
 								if (galberio.DataMeasureAuto == true)
 								{
-									LogWriteState = 3;
+									LogWriteState = Galberio.LOG_STATE_INSERT_MARKER;
 									galberio.TimerResetFlag = true;
 									onOutputButton = true;
 								}
@@ -244,14 +244,14 @@ namespace AlraNex
 											//オートログの時は日付を跨ぐとオートログファイルを新規に作成
 											galberio.ProductNo = string.Format("{0:D6}", GetProductNo(galberio.LogFolderPath) + 1);
 											galberio.LogFileName = string.Format("{0:0000}{1:00}{2:00}_" + galberio.ProductNo, now.Year, now.Month, now.Day);
-											LogWriteState = 1;
+											LogWriteState = Galberio.LOG_STATE_START;
 										}
 									}
 								}
 							}
 							else
 							{
-								if (galberio.ManualTestStatus == 1)//Mesureメニューが押ささているかつグラフが開始状態の時
+								if (galberio.ManualTestStatus == Galberio.MANUAL_TEST_START)//Mesureメニューが押ささているかつグラフが開始状態の時
 								{
 									double tpx = _stopwatch.ElapsedMilliseconds;
 									tpSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.PressureValue)));
@@ -308,7 +308,7 @@ namespace AlraNex
 												//オートログの時は日付を跨ぐとオートログファイルを新規に作成
 												galberio.ProductNo = string.Format("{0:D6}", GetProductNo(galberio.LogFolderPath) + 1);
 												galberio.LogFileName = string.Format("{0:0000}{1:00}{2:00}_" + galberio.ProductNo, now.Year, now.Month, now.Day);
-												LogWriteState = 1;
+												LogWriteState = Galberio.LOG_STATE_START;
 											}
 										}
 									}
@@ -456,7 +456,7 @@ namespace AlraNex
 									{
 										galberio.TimerResetFlag = true;
 										onOutputButton = true;
-										LogWriteState = 3;
+										LogWriteState = Galberio.LOG_STATE_INSERT_MARKER;
 									}
 								}
 								if (galberio.MessageNo == 28)
@@ -503,7 +503,7 @@ namespace AlraNex
 										//グラフデータ経過時間表示リセット
 										ChartReset(nowTime);
 									}
-									if (LogWriteState == 4)
+									if (LogWriteState == Galberio.LOG_STATE_FINISH)
 									{
 										FileWriteTask();
 									}
@@ -559,7 +559,7 @@ namespace AlraNex
 												//オートログの時は日付を跨ぐとオートログファイルを新規に作成
 												galberio.ProductNo = string.Format("{0:D6}", GetProductNo(galberio.LogFolderPath) + 1);
 												galberio.LogFileName = string.Format("{0:0000}{1:00}{2:00}_" + galberio.ProductNo, nowTime.Year, nowTime.Month, nowTime.Day);
-												LogWriteState = 1;
+												LogWriteState = Galberio.LOG_STATE_START;
 											}
 										}
 									}
@@ -572,7 +572,7 @@ namespace AlraNex
 										ChartReset(nowTime);
 										_stopwatch.Reset();
 									}
-									if (galberio.ManualTestStatus == 1)//Mesureメニューが押ささているかつグラフが開始状態の時
+									if (galberio.ManualTestStatus == Galberio.MANUAL_TEST_START)//Mesureメニューが押ささているかつグラフが開始状態の時
 									{
 										if (!_stopwatch.IsRunning)
 										{
@@ -628,7 +628,7 @@ namespace AlraNex
 													//オートログの時は日付を跨ぐとオートログファイルを新規に作成
 													galberio.ProductNo = string.Format("{0:D6}", GetProductNo(galberio.LogFolderPath) + 1);
 													galberio.LogFileName = string.Format("{0:0000}{1:00}{2:00}_" + galberio.ProductNo, nowTime.Year, nowTime.Month, nowTime.Day);
-													LogWriteState = 1;
+													LogWriteState = Galberio.LOG_STATE_START;
 												}
 											}
 										}
@@ -639,7 +639,7 @@ namespace AlraNex
 							if (galberio.DataMeasureAuto == true)
 							{
 								IsFirstManualMeasurement = true;
-								galberio.ManualTestStatus = 2;
+								galberio.ManualTestStatus = Galberio.MANUAL_TEST_PAUSE;
 								testMonitorControl.SetManualButtonColor(galberio.ManualTestStatus);
 							}
 							galberio.Setpoint1 = receiveDataList[11].Substring(0, 8);
@@ -1235,10 +1235,10 @@ namespace AlraNex
 							mWriteCmd = new MonitorViewModel.WriteCmdData("xH6");
 							break;
 						}
-						string[] x61 = commData.receiveData.Split(',');
-						galberio.RS485Baudrate = int.Parse(x61[0]);
-						galberio.IsRS485Checksum = x61[1].Equals("0");
-						galberio.RS485Address = int.Parse(x61[2]);
+						string[] rs485Setting = commData.receiveData.Split(',');
+						galberio.RS485Baudrate = int.Parse(rs485Setting[0]);
+						galberio.IsRS485Checksum = rs485Setting[1].Equals("0");
+						galberio.RS485Address = int.Parse(rs485Setting[2]);
 						ret = true;
 						isSettingComp = true;
 						break;
@@ -1984,10 +1984,10 @@ namespace AlraNex
 							mWriteCmd = new MonitorViewModel.WriteCmdData("xF1");
 							break;
 						}
-						double x1;
-						if (double.TryParse(commData.receiveData, out x1))
+						double intLeakValue;
+						if (double.TryParse(commData.receiveData, out intLeakValue))
 						{
-							galberio.INTLeakValue = x1.ToString("0.00E+00");
+							galberio.INTLeakValue = intLeakValue.ToString("0.00E+00");
 						}
 						ret = true;
 						isSettingComp = true;
@@ -2039,10 +2039,10 @@ namespace AlraNex
 							break;
 						}
 						receiveDataList = commData.receiveData.Split(',');
-						double x51;
-						if (double.TryParse(receiveDataList[0], out x51))
+						double vacLeakValueHe;
+						if (double.TryParse(receiveDataList[0], out vacLeakValueHe))
 						{
-							galberio.EXTVacLeakValue = x51.ToString("0.00E+00");
+							galberio.EXTVacLeakValue = vacLeakValueHe.ToString("0.00E+00");
 						}
 						galberio.EXTVacLeakValueUnit = Galberio.GetLeakRateUnit(receiveDataList[1]);
 						ret = true;
@@ -2057,10 +2057,10 @@ namespace AlraNex
 							break;
 						}
 						receiveDataList = commData.receiveData.Split(',');
-						double x52;
-						if (double.TryParse(receiveDataList[0], out x52))
+						double vacLeakValueH2;
+						if (double.TryParse(receiveDataList[0], out vacLeakValueH2))
 						{
-							galberio.EXTVacLeakValue = x52.ToString("0.00E+00");
+							galberio.EXTVacLeakValue = vacLeakValueH2.ToString("0.00E+00");
 						}
 
 						galberio.EXTVacLeakValueUnit = Galberio.GetLeakRateUnit(receiveDataList[1]);
@@ -2102,10 +2102,10 @@ namespace AlraNex
 							break;
 						}
 						receiveDataList = commData.receiveData.Split(',');
-						double x91;
-						if (double.TryParse(receiveDataList[0], out x91))
+						double snifLeakValue;
+						if (double.TryParse(receiveDataList[0], out snifLeakValue))
 						{
-							galberio.EXTSnifLeakValue = x91.ToString("0.00E+00");
+							galberio.EXTSnifLeakValue = snifLeakValue.ToString("0.00E+00");
 						}
 
 						galberio.EXTSnifLeakValueUnit = Galberio.GetLeakRateUnit(receiveDataList[1]);
@@ -2120,10 +2120,10 @@ namespace AlraNex
 							mWriteCmd = new MonitorViewModel.WriteCmdData("xFC");
 							break;
 						}
-						double xc;
-						if (double.TryParse(commData.receiveData, out xc))
+						double concentration;
+						if (double.TryParse(commData.receiveData, out concentration))
 						{
-							galberio.StandardGasConcentration = xc.ToString("0.00E+00");
+							galberio.StandardGasConcentration = concentration.ToString("0.00E+00");
 						}
 						ret = true;
 						isSettingComp = true;

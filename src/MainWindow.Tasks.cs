@@ -262,9 +262,9 @@ namespace AlraNex
                         if (startUpMonitorControl.cmbSerialCom.SelectedItem != null && startUpMonitorControl.cmbSerialBaudRate.SelectedItem != null)
                         {
                             string com = startUpMonitorControl.cmbSerialCom.SelectedItem.ToString();
-                            string boardRate = startUpMonitorControl.cmbSerialBaudRate.SelectedItem.ToString();
-                            int iboadrate = int.Parse(boardRate.Substring(0, boardRate.Length - 3));
-                            commManager.Open(com, iboadrate, 3000);
+                            string baudRate = startUpMonitorControl.cmbSerialBaudRate.SelectedItem.ToString();
+                            int iBaudRate = int.Parse(baudRate.Substring(0, baudRate.Length - 3));
+                            commManager.Open(com, iBaudRate, 3000);
 
                         }
                     }
@@ -450,14 +450,14 @@ namespace AlraNex
 
         private async void FileWriteTask()
         {
-            LogWriteState = 1;
+            LogWriteState = Galberio.LOG_STATE_START;
 
-            while (LogWriteState != 4 || mLogDataBuff.Count > 0)
+            while (LogWriteState != Galberio.LOG_STATE_FINISH || mLogDataBuff.Count > 0)
             {
                 switch (LogWriteState)
                 {
                     //記録開始処理
-                    case 1:
+                    case Galberio.LOG_STATE_START:
                         Queue<string> logHeaderBuff = new Queue<string>();
                         //customがONの時は、同じファイル名が
                         //存在しないかチェックし、保存ファイル名を決める。
@@ -497,11 +497,11 @@ namespace AlraNex
                         }
                         mLogStartDate = DateTime.Now;
 
-                        LogWriteState = 2;
+                        LogWriteState = Galberio.LOG_STATE_WRITE_DATA;
 
                         break;
                     //記録中の処理
-                    case 2:
+                    case Galberio.LOG_STATE_WRITE_DATA:
                         while (mLogDataBuff.Count > 0)
                         {
                             lock (LogDataLock)
@@ -510,7 +510,7 @@ namespace AlraNex
                             }
                         }
                         break;
-                    case 3:
+                    case Galberio.LOG_STATE_INSERT_MARKER:
                         while (mLogDataBuff.Count > 0)
                         {
                             lock (LogDataLock)
@@ -530,7 +530,7 @@ namespace AlraNex
                         {
                             galberio.ProductNo = String.Format("{0:D6}", (int.Parse(galberio.ProductNo) + 1));
                         }
-                        LogWriteState = 4;
+                        LogWriteState = Galberio.LOG_STATE_FINISH;
                         break;
                 }
 

@@ -58,14 +58,14 @@ namespace AlraNex
 
                 //2列目のTextBlock
                 var tb2 = new TextBlock();
-                tb2.Text = data.LeakRateValue.ToString();
+                tb2.Text = data.LeakRateValue;
                 tb2.Style = (Style)Application.Current.FindResource("UlTextStyle");
                 Grid.SetColumn(tb2, 1);
                 grid.Children.Add(tb2);
 
                 //3列目のTextBlock
                 var tb3 = new TextBlock();
-                tb3.Text = data.TestPortPress.ToString();
+                tb3.Text = data.TestPortPress;
                 tb3.Style = (Style)Application.Current.FindResource("UlTextStyle");
                 Grid.SetColumn(tb3, 2);
                 grid.Children.Add(tb3);
