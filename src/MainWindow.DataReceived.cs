@@ -193,8 +193,8 @@ namespace AlraNex
 									chartStartTime = now;
 								}
 								double tpx = ((now.Ticks - chartStartTime.Ticks) / 10000);
-								tpSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.PressureValue)));
-								lRateSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.LeakRateValue)));
+								tpSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.PressureValue)));
+								lRateSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.LeakRateValue)));
 
 								if (tpSeriesMaxSize < tpSeriesData.Count)
 								{
@@ -254,8 +254,8 @@ namespace AlraNex
 								if (galberio.ManualTestStatus == Galberio.MANUAL_TEST_START)//Mesureメニューが押ささているかつグラフが開始状態の時
 								{
 									double tpx = _stopwatch.ElapsedMilliseconds;
-									tpSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.PressureValue)));
-									lRateSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.LeakRateValue)));
+									tpSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.PressureValue)));
+									lRateSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.LeakRateValue)));
 									if (tpSeriesMaxSize < tpSeriesData.Count)
 									{
 										tpSeriesData.RemoveAt(0);
@@ -513,8 +513,8 @@ namespace AlraNex
 										chartStartTime = nowTime;
 									}
 									double tpx = ((nowTime.Ticks - chartStartTime.Ticks) / 10000);
-									tpSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.PressureValue)));
-									lRateSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.LeakRateValue)));
+									tpSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.PressureValue)));
+									lRateSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.LeakRateValue)));
 
 									if (tpSeriesMaxSize < tpSeriesData.Count)
 									{
@@ -579,8 +579,8 @@ namespace AlraNex
 											_stopwatch.Start();
 										}
 										double tpx = _stopwatch.ElapsedMilliseconds;
-										tpSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.PressureValue)));
-										lRateSeriesData.Add(new Chart.SeriesData((int)tpx, double.Parse(galberio.LeakRateValue)));
+										tpSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.PressureValue)));
+										lRateSeriesData.Add(new Chart.SeriesData(tpx, double.Parse(galberio.LeakRateValue)));
 										if (tpSeriesMaxSize < tpSeriesData.Count)
 										{
 											tpSeriesData.RemoveAt(0);

@@ -178,40 +178,40 @@ namespace AlraNex
                 case "xECC":  // CAL Count
                     mWriteCmd = new WriteCmdData("xEC", galberio.CALCheckSensivility + "," + data[1]);
                     break;
-                case "xF1":  // LEAK RATE RANGE CAL VAC 
+                case "xF1":  // INT LEAK VALUE
                     mWriteCmd = new WriteCmdData("xF1", data[1]);
                     break;
-                case "xF3":  // PRESSURE RANGE CAL VAC 
+                case "xF3":  // INT CALIB LEAK DATE
                     mWriteCmd = new WriteCmdData("xF3", data[1].Replace("/",""));
                     break;
-                case "xFD":  // LEAK RATE RANGE CAL VAC 
+                case "xFD":  // EXT VAC LEAK VALUE H2
                     mWriteCmd = new WriteCmdData("xFD", data[1] + "," + EXTVacLeakValueUnitCode);
                     break;
-                case "xF5":  // LEAK RATE FULL RANGE CAL VAC 
+                case "xF5":  // EXT VAC LEAK VALUE He
                     mWriteCmd = new WriteCmdData("xF5", data[1] + "," + EXTVacLeakValueUnitCode);
                     break;
                 case "xF9":  // SNIFF
                     mWriteCmd = new WriteCmdData("xF9", data[1] + "," + EXTSnifLeakValueUnitCode);
                     break;
-                case "xFC":  // BELLOWS CYCLE
+                case "xFC":  // STANDARD GAS CONCENTRATION
                     mWriteCmd = new WriteCmdData("xFC", data[1]);
                     break;
-                case "xGB":  // BELLOWS CT TIME
+                case "xGB":  // MAINTENANCE INTERVAL RP OIL
                     mWriteCmd = new WriteCmdData("xGB", data[1]);
                     break;
-                case "xGD":  // BELLOWS CT ALLOWABLE PRESS
+                case "xGD":  // MAINTENANCE INTERVAL INT CAL
                     mWriteCmd = new WriteCmdData("xGD", data[1]);
                     break;
-                case "xGC":  // BELLOWS CT WAIT TIME
+                case "xGC":  // MAINTENANCE INTERVAL OVER HAUL
                     mWriteCmd = new WriteCmdData("xGC", data[1]);
                     break;
-                case "xCJ":  // DO2_CT
+                case "xCJ":  // REC OUT 2PIN LEAKRATE
                     mWriteCmd = new WriteCmdData("xCJ", data[1]);
                     break;
-                case "xCK":  // DO3_ZERO
+                case "xCK":  // REC OUT 3PIN LEAKRATE
                     mWriteCmd = new WriteCmdData("xCK", data[1]);
                     break;
-                case "xCL":  // DO4_PRESS
+                case "xCL":  // REC OUT 4PIN PRESSURE
                     mWriteCmd = new WriteCmdData("xCL", data[1]);
                     break;
 
@@ -343,7 +343,7 @@ namespace AlraNex
         private void BtOutputFileDefaultClick(object sender, RoutedEventArgs e)
         {
             var date = DateTime.Now;
-            galberio.OutputFileName = galberio.OutputFileName = string.Format("{0:0000}{1:00}{2:00}",
+            galberio.OutputFileName = string.Format("{0:0000}{1:00}{2:00}",
                 date.Year, date.Month, date.Day);
         }
 
