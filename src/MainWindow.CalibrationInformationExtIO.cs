@@ -51,7 +51,7 @@ namespace AlraNex
             externalIOControl.Visibility = Visibility.Hidden;
 
             #region コマンド実行リスト
-            List<WriteCmdData> mWriteCmdList = new List<WriteCmdData>()
+            List<WriteCmdData> writeCmdList = new List<WriteCmdData>()
             {
                 new WriteCmdData("XD0"),
                 new WriteCmdData("XU0"),
@@ -61,14 +61,14 @@ namespace AlraNex
             // RP
             if (galberio.IsRP)
             {
-                mWriteCmdList.Add(new WriteCmdData("XM0"));
-                mWriteCmdList.Add(new WriteCmdData("XM1"));
+                writeCmdList.Add(new WriteCmdData("XM0"));
+                writeCmdList.Add(new WriteCmdData("XM1"));
             }
             // ドライ
             else if (galberio.IsDRY)
             {
-                mWriteCmdList.Add(new WriteCmdData("XM2"));
-                mWriteCmdList.Add(new WriteCmdData("XM3"));
+                writeCmdList.Add(new WriteCmdData("XM2"));
+                writeCmdList.Add(new WriteCmdData("XM3"));
             }
             #endregion
 
@@ -81,7 +81,7 @@ namespace AlraNex
             await Task.Delay(1000);
 
             // リスト内のコマンド情報をHELIOTへ書き込み
-            foreach (WriteCmdData c in mWriteCmdList)
+            foreach (WriteCmdData c in writeCmdList)
             {
                 commManager.Write(c.CMD);
                 galberio.SendData = c.CMD;
@@ -118,7 +118,7 @@ namespace AlraNex
             externalIOControl.Visibility = Visibility.Visible;
 
             #region コマンド実行リスト
-            List<WriteCmdData> mWriteCmdList = new List<WriteCmdData>()
+            List<WriteCmdData> writeCmdList = new List<WriteCmdData>()
             {
                 new WriteCmdData("XA0"),
             };
@@ -133,7 +133,7 @@ namespace AlraNex
             await Task.Delay(1000);
 
             // リスト内のコマンド情報をHELIOTへ書き込み
-            foreach (WriteCmdData c in mWriteCmdList)
+            foreach (WriteCmdData c in writeCmdList)
             {
                 commManager.Write(c.CMD);
                 galberio.SendData = c.CMD;
@@ -168,8 +168,7 @@ namespace AlraNex
             if (button != null)
             {
                 // ボタンのContentを取得
-                var content = button.Content;
-                string controlStatus = content.ToString();
+                string controlStatus = button.Content.ToString();
 
                 if (controlStatus == "TABLET")
                 {
@@ -198,8 +197,7 @@ namespace AlraNex
             if (button != null)
             {
                 // ボタンのContentを取得
-                var content = button.Content;
-                string controlStatus = content.ToString();
+                string controlStatus = button.Content.ToString();
 
                 if (controlStatus == "NONE")
                 {
@@ -232,8 +230,7 @@ namespace AlraNex
             if (button != null)
             {
                 // ボタンのContentを取得
-                var content = button.Content;
-                string controlStatus = content.ToString();
+                string controlStatus = button.Content.ToString();
 
                 if (controlStatus == "LINEAR")
                 {
@@ -278,8 +275,7 @@ namespace AlraNex
             if (button != null)
             {
                 // ボタンのContentを取得
-                var content = button.Content;
-                string controlStatus = content.ToString();
+                string controlStatus = button.Content.ToString();
 
                 if (controlStatus == "ACTIVE")
                 {
@@ -391,8 +387,7 @@ namespace AlraNex
             if (button != null)
             {
                 // ボタンのContentを取得
-                var content = button.Content;
-                string controlStatus = content.ToString();
+                string controlStatus = button.Content.ToString();
 
                 if (controlStatus == "AUTO")
                 {
@@ -657,10 +652,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtIonSourceClick(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_ion_source.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_ion_source.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -671,10 +665,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtRPOilW1Click(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_rp_oil_w_one.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_rp_oil_w_one.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -685,10 +678,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtPiraniSensorClick(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_pirani.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_pirani.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -700,10 +692,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtRPOilW2Click(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_rp_oil_w_two.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_rp_oil_w_two.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -714,10 +705,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtFanFilterClick(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_fan_filter.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_fan_filter.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -728,10 +718,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtOilMistFilterClick(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_oil_mist_filter.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_oil_mist_filter.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -742,10 +731,9 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtInternalCalibratedLeakClick(object sender, RoutedEventArgs e)
         {
-            var file = "Video\\mv_inner_leak.mp4";
 
             // ダイアログ画面を表示
-            mVideoPlayerWindow = new VideoPlayerWindow(file);
+            mVideoPlayerWindow = new VideoPlayerWindow("Video\\mv_inner_leak.mp4");
             mVideoPlayerWindow.Show();
         }
 
@@ -804,8 +792,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput20Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(0);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(0));
         }
 
         /// <summary>
@@ -815,8 +802,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput21Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(1);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(1));
         }
 
         /// <summary>
@@ -826,8 +812,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput22Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(2);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(2));
         }
 
         /// <summary>
@@ -837,8 +822,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput23Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(3);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(3));
         }
 
         /// <summary>
@@ -848,8 +832,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput24Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(4);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(4));
         }
 
         /// <summary>
@@ -859,8 +842,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput25Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(5);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(5));
         }
 
         /// <summary>
@@ -870,8 +852,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput26Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(6);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(6));
         }
 
         /// <summary>
@@ -881,8 +862,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput27Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(7);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(7));
         }
 
         /// <summary>
@@ -892,8 +872,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput28Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(8);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(8));
         }
 
         /// <summary>
@@ -903,8 +882,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput29Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(9);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(9));
         }
 
         /// <summary>
@@ -914,8 +892,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput30Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(10);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(10));
         }
 
         /// <summary>
@@ -925,8 +902,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtInput31Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtInputString(11);
-            mWriteCmd = new WriteCmdData("xCF", setting);
+            mWriteCmd = new WriteCmdData("xCF", CreateExtInputString(11));
         }
 
         /// <summary>
@@ -965,8 +941,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput1Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(0);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(0));
         }
 
         /// <summary>
@@ -976,8 +951,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput2Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(1);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(1));
         }
 
         /// <summary>
@@ -987,8 +961,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput3Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(2);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(2));
         }
 
         /// <summary>
@@ -998,8 +971,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput4Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(3);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(3));
         }
 
         /// <summary>
@@ -1009,8 +981,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput5Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(4);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(4));
         }
 
         /// <summary>
@@ -1020,8 +991,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput6Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(5);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(5));
         }
 
         /// <summary>
@@ -1031,8 +1001,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput7Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(6);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(6));
         }
 
         /// <summary>
@@ -1042,8 +1011,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput8Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(7);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(7));
         }
 
         /// <summary>
@@ -1053,8 +1021,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput9Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(8);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(8));
         }
 
         /// <summary>
@@ -1064,8 +1031,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput10Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(9);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(9));
         }
 
         /// <summary>
@@ -1075,8 +1041,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput11Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(10);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(10));
         }
 
         /// <summary>
@@ -1086,8 +1051,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput12Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(11);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(11));
         }
 
         /// <summary>
@@ -1097,8 +1061,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput13Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(12);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(12));
         }
 
         /// <summary>
@@ -1108,8 +1071,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput14Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(13);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(13));
         }
 
         /// <summary>
@@ -1119,8 +1081,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutput15Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputString(14);
-            mWriteCmd = new WriteCmdData("xCG", setting);
+            mWriteCmd = new WriteCmdData("xCG", CreateExtOutputString(14));
         }
 
         /// <summary>
@@ -1159,8 +1120,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC1Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(0);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(0));
         }
 
         /// <summary>
@@ -1170,8 +1130,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC2Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(1);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(1));
         }
 
         /// <summary>
@@ -1181,8 +1140,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC3Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(2);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(2));
         }
 
         /// <summary>
@@ -1192,8 +1150,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC4Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(3);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(3));
         }
 
         /// <summary>
@@ -1203,8 +1160,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC5Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(4);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(4));
         }
 
         /// <summary>
@@ -1214,8 +1170,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC6Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(5);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(5));
         }
 
         /// <summary>
@@ -1225,8 +1180,7 @@ namespace AlraNex
         /// <param name="e"></param>
         private void BtExtOutputNOC7Click(object sender, RoutedEventArgs e)
         {
-            var setting = CreateExtOutputNOCString(6);
-            mWriteCmd = new WriteCmdData("xC9", setting);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(6));
         }
     }
 }

@@ -18,66 +18,50 @@ namespace AlraNex
 
         private void BtExtOutputNOC8Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(7);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(7));
         }
 
         private void BtExtOutputNOC9Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(8);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(8));
         }
 
         private void BtExtOutputNOC10Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(9);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(9));
         }
 
         private void BtExtOutputNOC11Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(10);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(10));
         }
 
         private void BtExtOutputNOC12Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(11);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(11));
         }
 
         private void BtExtOutputNOC13Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(12);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(12));
         }
 
         private void BtExtOutputNOC14Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(13);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(13));
         }
 
         private void BtExtOutputNOC15Click(object sender, RoutedEventArgs e)
         {
-            string str = CreateExtOutputNOCString(14);
-
             // 設定変更コマンド送信
-            mWriteCmd = new WriteCmdData("xC9", str);
+            mWriteCmd = new WriteCmdData("xC9", CreateExtOutputNOCString(14));
         }
 
         /// <summary> ノーマルクローズフラグ送信文字列作成 (Ext. Output 選択リスト 9-16) </summary>
