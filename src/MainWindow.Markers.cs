@@ -548,11 +548,11 @@ namespace AlraNex
             }
 
             // Markerの追加
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
-                double minvalue = testMonitorControl.leakRateChart.GetSeriesDataTime(mPoint);
-                SeriesData leakRatedata = testMonitorControl.leakRateChart.GetSeriesData(minvalue, mPoint.X);
-                SeriesData tpressdata = testMonitorControl.testPortPressChart.GetSeriesData(minvalue, mPoint.X);
+                double dataTime = testMonitorControl.leakRateChart.GetSeriesDataTime(mPoint);
+                SeriesData leakRatedata = testMonitorControl.leakRateChart.GetSeriesData(dataTime, mPoint.X);
+                SeriesData tpressdata = testMonitorControl.testPortPressChart.GetSeriesData(dataTime, mPoint.X);
 
                 testMonitorControl.leakRateChart.AddMarker(leakRatedata);
                 testMonitorControl.testPortPressChart.AddMarker(tpressdata);
@@ -560,7 +560,7 @@ namespace AlraNex
                 for (int i = 0; i < mLogDataList.Count; i++)
                 {
 
-                    if (mLogDataList[i].TEST_TIME >= minvalue)
+                    if (mLogDataList[i].TEST_TIME >= dataTime)
                     {
                         TimeSpan ts = TimeSpan.FromMilliseconds(leakRatedata.time);
 
@@ -676,7 +676,7 @@ namespace AlraNex
 	 */
         private void WriteOutputFile(int statusNo)
         {
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
                 if (!mFileManager.isFileExist(galberio.LogFolderPath, galberio.OutputFileName))
                 {
@@ -734,10 +734,10 @@ namespace AlraNex
                 String fileName = galberio.LogFolderPath + "/" + galberio.LogFileName + ".csv";
                 StringBuilder sb = new StringBuilder();
                 String[] lines = File.ReadAllLines(fileName, mFileManager.Encode);
-                bool flag = false;
-                bool flag2 = false;
-                bool flag3 = false;
-                bool flag4 = false;
+                bool marker1Written = false;
+                bool marker2Written = false;
+                bool marker3Written = false;
+                bool marker4Written = false;
 
                 for (int i = 0; i < lines.GetLength(0); i++)
                 {
@@ -746,47 +746,47 @@ namespace AlraNex
 
                     if (line.Length > 5 && !line[0].Contains("DateTime"))
                     {
-                        if (!galberio.MarkerTime1.Equals("") && (GetMarkerTime(galberio.MarkerTime1) == int.Parse(line[1])) && !flag)
+                        if (!galberio.MarkerTime1.Equals("") && (GetMarkerTime(galberio.MarkerTime1) == int.Parse(line[1])) && !marker1Written)
                         {
                             sb.AppendLine(galberio.MarkerDateTime1.ToString() + "," + GetMarkerTime(galberio.MarkerTime1).ToString() + "," + galberio.MarkerLRate1 + "," + galberio.MarkerTP1 + "," + galberio.MarkerTEMP1 + "," + galberio.MarkerTMPTEMP1 + ",1," + galberio.MarkerName1 + "," + galberio.MarkerComment1);
-                            flag = true;
+                            marker1Written = true;
                         }
-                        else if (!galberio.MarkerTime2.Equals("") && (GetMarkerTime(galberio.MarkerTime2) == int.Parse(line[1])) && !flag2)
+                        else if (!galberio.MarkerTime2.Equals("") && (GetMarkerTime(galberio.MarkerTime2) == int.Parse(line[1])) && !marker2Written)
                         {
                             sb.AppendLine(galberio.MarkerDateTime2.ToString() + "," + GetMarkerTime(galberio.MarkerTime2).ToString() + "," + galberio.MarkerLRate2 + "," + galberio.MarkerTP2 + "," + galberio.MarkerTEMP2 + "," + galberio.MarkerTMPTEMP2 + ",2," + galberio.MarkerName2 + "," + galberio.MarkerComment2);
-                            flag2 = true;
+                            marker2Written = true;
                         }
-                        else if (!galberio.MarkerTime3.Equals("") && (GetMarkerTime(galberio.MarkerTime3) == int.Parse(line[1])) && !flag3)
+                        else if (!galberio.MarkerTime3.Equals("") && (GetMarkerTime(galberio.MarkerTime3) == int.Parse(line[1])) && !marker3Written)
                         {
                             sb.AppendLine(galberio.MarkerDateTime3.ToString() + "," + GetMarkerTime(galberio.MarkerTime3).ToString() + "," + galberio.MarkerLRate3 + "," + galberio.MarkerTP3 + "," + galberio.MarkerTEMP3 + "," + galberio.MarkerTMPTEMP3 + ",3," + galberio.MarkerName3 + "," + galberio.MarkerComment3);
-                            flag3 = true;
+                            marker3Written = true;
                         }
-                        else if (!galberio.MarkerTime4.Equals("") && (GetMarkerTime(galberio.MarkerTime4) == int.Parse(line[1])) && !flag4)
+                        else if (!galberio.MarkerTime4.Equals("") && (GetMarkerTime(galberio.MarkerTime4) == int.Parse(line[1])) && !marker4Written)
                         {
                             sb.AppendLine(galberio.MarkerDateTime4.ToString() + "," + GetMarkerTime(galberio.MarkerTime4).ToString() + "," + galberio.MarkerLRate4 + "," + galberio.MarkerTP4 + "," + galberio.MarkerTEMP4 + "," + galberio.MarkerTMPTEMP4 + ",4," + galberio.MarkerName4 + "," + galberio.MarkerComment4);
-                            flag4 = true;
+                            marker4Written = true;
                         }
                         else
                         {
-                            if (!galberio.MarkerTime1.Equals("") && (GetMarkerTime(galberio.MarkerTime1) <= int.Parse(line[1])) && !flag)
+                            if (!galberio.MarkerTime1.Equals("") && (GetMarkerTime(galberio.MarkerTime1) <= int.Parse(line[1])) && !marker1Written)
                             {
                                 sb.AppendLine(galberio.MarkerDateTime1.ToString() + "," + GetMarkerTime(galberio.MarkerTime1).ToString() + "," + galberio.MarkerLRate1 + "," + galberio.MarkerTP1 + "," + galberio.MarkerTEMP1 + "," + galberio.MarkerTMPTEMP1 + ",1," + galberio.MarkerName1 + "," + galberio.MarkerComment1);
-                                flag = true;
+                                marker1Written = true;
                             }
-                            else if (!galberio.MarkerTime2.Equals("") && (GetMarkerTime(galberio.MarkerTime2) <= int.Parse(line[1])) && !flag2)
+                            else if (!galberio.MarkerTime2.Equals("") && (GetMarkerTime(galberio.MarkerTime2) <= int.Parse(line[1])) && !marker2Written)
                             {
                                 sb.AppendLine(galberio.MarkerDateTime2.ToString() + "," + GetMarkerTime(galberio.MarkerTime2).ToString() + "," + galberio.MarkerLRate2 + "," + galberio.MarkerTP2 + "," + galberio.MarkerTEMP2 + "," + galberio.MarkerTMPTEMP2 + ",2," + galberio.MarkerName2 + "," + galberio.MarkerComment2);
-                                flag2 = true;
+                                marker2Written = true;
                             }
-                            else if (!galberio.MarkerTime3.Equals("") && (GetMarkerTime(galberio.MarkerTime3) <= int.Parse(line[1])) && !flag3)
+                            else if (!galberio.MarkerTime3.Equals("") && (GetMarkerTime(galberio.MarkerTime3) <= int.Parse(line[1])) && !marker3Written)
                             {
                                 sb.AppendLine(galberio.MarkerDateTime3.ToString() + "," + GetMarkerTime(galberio.MarkerTime3).ToString() + "," + galberio.MarkerLRate3 + "," + galberio.MarkerTP3 + "," + galberio.MarkerTEMP3 + "," + galberio.MarkerTMPTEMP3 + ",3," + galberio.MarkerName3 + "," + galberio.MarkerComment3);
-                                flag3 = true;
+                                marker3Written = true;
                             }
-                            else if (!galberio.MarkerTime4.Equals("") && (GetMarkerTime(galberio.MarkerTime4) <= int.Parse(line[1])) && !flag4)
+                            else if (!galberio.MarkerTime4.Equals("") && (GetMarkerTime(galberio.MarkerTime4) <= int.Parse(line[1])) && !marker4Written)
                             {
                                 sb.AppendLine(galberio.MarkerDateTime4.ToString() + "," + GetMarkerTime(galberio.MarkerTime4).ToString() + "," + galberio.MarkerLRate4 + "," + galberio.MarkerTP4 + "," + galberio.MarkerTEMP4 + "," + galberio.MarkerTMPTEMP4 + ",4," + galberio.MarkerName4 + "," + galberio.MarkerComment4);
-                                flag4 = true;
+                                marker4Written = true;
                             }
 
                             sb.AppendLine(lines[i]);
