@@ -1,5 +1,5 @@
 // Microsoft.WindowsAPICodePack の代替 (stand-in): どのレジストリにも無いため、
-// src/MainWindow.cs のフォルダ選択が呼ぶ型だけを持つ。フォルダ選択は FolderBrowserDialog で行う。
+// src/MainWindow.Settings.cs のフォルダ選択が呼ぶ型だけを持つ。フォルダ選択は FolderBrowserDialog で行う。
 using System;
 using System.Windows.Forms;
 
